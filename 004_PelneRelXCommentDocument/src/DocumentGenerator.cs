@@ -414,7 +414,7 @@ namespace PelneRel.XComment.Document
                 src = source.Substring(index1, index2 - index1 + 1);
 
                 // if type is fucntion and function is overloaded then append appropiate overload info
-                if (name.StartsWith(EnumerationConverter.GetPrefixName(ObjectType.FUNCTION))
+                if (name.StartsWith(EnumerationConverter.GetPrefixName(ObjectType.Function))
                     && XInstanceManager.Instance.HasFunctionOverload(name))
                 {
                     name = XInstanceManager.GenerateFunctionOverloadQualifiedName(name);
@@ -557,7 +557,7 @@ namespace PelneRel.XComment.Document
             {
                 // Failed makes the completion callback skip output generation.
                 this.docGenState = DocumentGenerationStates.Failed;
-                XInstanceManager.LOG(XInstanceManager.LoggingLevel.Exception, "CreateHelpPages() Function", ex);
+                XInstanceManager.LOG(XInstanceManager.LoggingLevel.Release, "CreateHelpPages() Function", ex);
                 if (this.OnDocumentGenerateStateChange != null && curItem != null)
                 {
                     this.OnDocumentGenerateStateChange.Invoke(
@@ -613,7 +613,7 @@ namespace PelneRel.XComment.Document
             File.WriteAllText(file, output);
 
             XInstanceManager.LOG(
-                XInstanceManager.LoggingLevel.Info, "Generation help document for {0} success!", item.QualifiedName);
+                XInstanceManager.LoggingLevel.Debug, "Generation help document for {0} success!", item.QualifiedName);
         }
 
         private static string Sort(XmlDocument xdoc, ObjectType type)
@@ -624,7 +624,7 @@ namespace PelneRel.XComment.Document
             // Types not listed here are returned unsorted, as the prepared XML.
             switch (type)
             {
-                case ObjectType.CLASS:
+                case ObjectType.Class:
                     return RunSorters(
                         result, 
                         XmlSorterXSL.Class_ClassListSorter, 
@@ -633,13 +633,13 @@ namespace PelneRel.XComment.Document
                         XmlSorterXSL.Class_CoDestructorListSorter, 
                         XmlSorterXSL.SeeAlsoLinksSorter);
 
-                case ObjectType.DATA_MEMBER:
+                case ObjectType.DataMember:
                     return RunSorters(result, XmlSorterXSL.SeeAlsoLinksSorter);
 
-                case ObjectType.FUNCTION:
+                case ObjectType.Function:
                     return RunSorters(result, XmlSorterXSL.Function_ParameterSorter, XmlSorterXSL.SeeAlsoLinksSorter);
 
-                case ObjectType.NAMESPACE:
+                case ObjectType.Namespace:
                     return RunSorters(
                         result, 
                         XmlSorterXSL.Namespace_ClassListSorter, 
@@ -647,7 +647,7 @@ namespace PelneRel.XComment.Document
                         XmlSorterXSL.Namespace_NamespaceHierarchySorter, 
                         XmlSorterXSL.SeeAlsoLinksSorter);
 
-                case ObjectType.FUNCTION_OVERLOAD:
+                case ObjectType.FunctionOverload:
                     return RunSorters(result, XmlSorterXSL.FunctionOverload_FunctionListSorter);
             }
 

@@ -98,16 +98,16 @@ namespace PelneRel.XComment.Document
             // Node types other than these four get no icon, only the link text.
             switch (node.Type)
             {
-                case ObjectType.CLASS:
+                case ObjectType.Class:
                     nodeImage = "<img src=\"images/class_public.gif\" alt=\"Class\" />";
                     break;
-                case ObjectType.NAMESPACE:
+                case ObjectType.Namespace:
                     nodeImage = "<img src=\"images/namespace.gif\" alt=\"Namespace\" />";
                     break;
-                case ObjectType.FUNCTION:
+                case ObjectType.Function:
                     nodeImage = "<img src=\"images/function_public.gif\" alt=\"Function\" />";
                     break;
-                case ObjectType.DATA_MEMBER:
+                case ObjectType.DataMember:
                     nodeImage = "<img src=\"images/data_public.gif\" alt=\"Data Member\" />";
                     break;
             }
