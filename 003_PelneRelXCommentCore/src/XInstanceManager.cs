@@ -844,9 +844,14 @@ namespace PelneRel.XComment.Core
             master = this.FindMaster(item, out isSelfMaster, out alreadyExists);
 
             // If the qualified name is already present, the stored node is returned and the given
-            // item is discarded; nothing is added and no watcher is notified.
+            // item is discarded (its element, which Create put in the document, is taken out);
+            // nothing is added and no watcher is notified.
             if (alreadyExists)
+            {
+                if (nodeList[item.QualifiedName] != item && item.ObjectRoot.ParentNode == xmlDoc.DocumentElement)
+                    xmlDoc.DocumentElement.RemoveChild(item.ObjectRoot);
                 return nodeList[item.QualifiedName];
+            }
 
             if (master != null)
             {
