@@ -2,6 +2,7 @@
 // not the real library. A DataGridView inside does the drawing, selecting and in-place editing.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using SourceGrid.Cells;
 
@@ -35,6 +36,9 @@ namespace SourceGrid
         private int mColumnCount;
         private int mFixedRows;
         private bool mShowing;
+        private bool mBeginning;
+        private Cells.Editors.ComboBox mComboEditor;
+        private Cell mComboCell;
 
         public Grid()
         {
@@ -51,8 +55,10 @@ namespace SourceGrid
             mView.EnableHeadersVisualStyles = false;
             mView.EditMode = DataGridViewEditMode.EditProgrammatically;
             mView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            mView.CellClick += ViewCellClick;
-            mView.CellDoubleClick += ViewCellDoubleClick;
+            mView.CellMouseClick += ViewCellMouseClick;
+            mView.CellMouseDoubleClick += ViewCellMouseDoubleClick;
+            mView.CellPainting += ViewCellPainting;
+            mView.CellBeginEdit += delegate(object sender, DataGridViewCellCancelEventArgs e) { e.Cancel = !mBeginning; };
             mView.CellValueChanged += ViewCellValueChanged;
             mView.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; };
             Controls.Add(mView);
@@ -140,6 +146,7 @@ namespace SourceGrid
 
         private void ShowAll()
         {
+            EndComboEdit();
             mView.Rows.Clear();
             while (mView.Columns.Count > mColumnCount)
                 mView.Columns.RemoveAt(mView.Columns.Count - 1);
@@ -150,7 +157,7 @@ namespace SourceGrid
                 mView.Columns.Add(column);
             }
             mView.ColumnHeadersVisible = HeaderRows > 0;
-            if (mCells.Count > HeaderRows)
+            if (mColumnCount > 0 && mCells.Count > HeaderRows)
                 mView.Rows.Add(mCells.Count - HeaderRows);
             for (int r = 0; r < mCells.Count; r++)
                 ShowRow(r);
@@ -183,33 +190,16 @@ namespace SourceGrid
                     ApplyView(column.HeaderCell, cell);
                     return;
                 }
-                DataGridViewCell viewCell = NewViewCell(cell);
-                mView.Rows[row - HeaderRows].Cells[col] = viewCell;
-                if (cell == null)
-                    return;
-                viewCell.Value = cell.Image != null ? cell.Image : cell.StoredValue;
-                viewCell.ToolTipText = cell.ToolTipText;
+                DataGridViewCell viewCell = mView.Rows[row - HeaderRows].Cells[col];
+                viewCell.Value = cell == null ? null : cell.StoredValue;
+                viewCell.ToolTipText = cell == null ? null : cell.ToolTipText;
+                viewCell.Style = new DataGridViewCellStyle();
                 ApplyView(viewCell, cell);
             }
             finally
             {
                 mShowing = false;
             }
-        }
-
-        private static DataGridViewCell NewViewCell(Cell cell)
-        {
-            Cells.Editors.ComboBox combo = cell == null ? null : cell.Editor as Cells.Editors.ComboBox;
-            if (combo != null)
-            {
-                DataGridViewComboBoxCell comboCell = new DataGridViewComboBoxCell();
-                foreach (object item in combo.Items)
-                    comboCell.Items.Add(item);
-                return comboCell;
-            }
-            if (cell != null && cell.Image != null)
-                return new DataGridViewImageCell();
-            return new DataGridViewTextBoxCell();
         }
 
         private static void ApplyView(DataGridViewCell viewCell, Cell cell)
@@ -227,48 +217,115 @@ namespace SourceGrid
             // MiddleCenter is the only alignment there is.
             style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             style.Padding = new Padding((int)view.Padding.All);
-            DataGridViewImageCell imageCell = viewCell as DataGridViewImageCell;
-            if (imageCell != null)
-                imageCell.ImageLayout = view.ImageStretch ? DataGridViewImageCellLayout.Stretch : DataGridViewImageCellLayout.Normal;
         }
 
-        private Cell CellAt(DataGridViewCellEventArgs e)
+        /// <summary>
+        /// Draws a cell's image over its background: centred, or filling the cell when the view
+        /// stretches it.
+        /// </summary>
+        private void ViewCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            if (e.RowIndex < 0 || e.ColumnIndex < 0)
-                return null;
-            return mCells[e.RowIndex + HeaderRows][e.ColumnIndex];
+            Cell cell = CellAt(e.RowIndex, e.ColumnIndex);
+            if (cell == null || cell.Image == null)
+                return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            Rectangle bounds = e.CellBounds;
+            if (cell.View == null || !cell.View.ImageStretch)
+                bounds = new Rectangle(bounds.X + (bounds.Width - cell.Image.Width) / 2, bounds.Y + (bounds.Height - cell.Image.Height) / 2, cell.Image.Width, cell.Image.Height);
+            System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
+            e.Graphics.SetClip(e.CellBounds);
+            e.Graphics.DrawImage(cell.Image, bounds);
+            e.Graphics.Restore(state);
+            e.Handled = true;
         }
 
-        private void ViewCellClick(object sender, DataGridViewCellEventArgs e)
+        private Cell CellAt(int viewRow, int col)
         {
-            Cell cell = CellAt(e);
+            return viewRow < 0 || col < 0 ? null : mCells[viewRow + HeaderRows][col];
+        }
+
+        private void ViewCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            Cell cell = e.Button == MouseButtons.Left ? CellAt(e.RowIndex, e.ColumnIndex) : null;
             if (cell == null)
                 return;
+            if (cell.Buttons.Count > 0)
+            {
+                if (!mView.MultiSelect)
+                    mView.ClearSelection();
+                mView.Rows[e.RowIndex].Selected = true;
+            }
             foreach (Cells.Controllers.Button button in cell.Buttons.ToArray())
                 button.OnExecuted(cell);
             if (cell.Editor != null && cell.Editor.EditableMode == EditableMode.SingleClick)
-                BeginEdit();
+                BeginEdit(cell, e);
         }
 
-        private void ViewCellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void ViewCellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            Cell cell = CellAt(e);
+            Cell cell = e.Button == MouseButtons.Left ? CellAt(e.RowIndex, e.ColumnIndex) : null;
             if (cell != null && cell.Editor != null && cell.Editor.EditableMode != EditableMode.None)
-                BeginEdit();
+                BeginEdit(cell, e);
         }
 
-        private void BeginEdit()
+        /// <summary>
+        /// Text is edited in the DataGridView's own text box; a ComboBox editor's drop-down list
+        /// is laid over the cell.
+        /// </summary>
+        private void BeginEdit(Cell cell, DataGridViewCellMouseEventArgs e)
         {
-            if (!mView.BeginEdit(true))
+            Cells.Editors.ComboBox editor = cell.Editor as Cells.Editors.ComboBox;
+            if (editor == null)
+            {
+                mBeginning = true;
+                mView.BeginEdit(true);
+                mBeginning = false;
                 return;
-            System.Windows.Forms.ComboBox combo = mView.EditingControl as System.Windows.Forms.ComboBox;
-            if (combo != null)
-                combo.DroppedDown = true;
+            }
+            EndComboEdit();
+            mComboEditor = editor;
+            mComboCell = cell;
+            System.Windows.Forms.ComboBox combo = (System.Windows.Forms.ComboBox)editor.Control;
+            Controls.Add(combo);
+            combo.Bounds = mView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+            combo.SelectedItem = cell.StoredValue;
+            combo.SelectedIndexChanged += ComboSelectedIndexChanged;
+            combo.DropDownClosed += ComboDropDownClosed;
+            combo.BringToFront();
+            combo.Focus();
+            combo.DroppedDown = true;
+        }
+
+        private void ComboSelectedIndexChanged(object sender, EventArgs e)
+        {
+            object item = ((System.Windows.Forms.ComboBox)sender).SelectedItem;
+            if (item == null)
+                return;
+            mComboCell.SetEditedValue(item);
+            ShowCell(mComboCell);
+        }
+
+        private void ComboDropDownClosed(object sender, EventArgs e)
+        {
+            EndComboEdit();
+            mView.Focus();
+        }
+
+        private void EndComboEdit()
+        {
+            if (mComboEditor == null)
+                return;
+            System.Windows.Forms.ComboBox combo = (System.Windows.Forms.ComboBox)mComboEditor.Control;
+            combo.SelectedIndexChanged -= ComboSelectedIndexChanged;
+            combo.DropDownClosed -= ComboDropDownClosed;
+            mComboEditor = null;
+            mComboCell = null;
+            Controls.Remove(combo);
         }
 
         private void ViewCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            Cell cell = mShowing ? null : CellAt(e);
+            Cell cell = mShowing ? null : CellAt(e.RowIndex, e.ColumnIndex);
             if (cell == null)
                 return;
             object value = mView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
@@ -297,7 +354,8 @@ namespace SourceGrid
             public void Insert(int index)
             {
                 mGrid.mCells.Insert(index, new Cell[mGrid.mColumnCount]);
-                if (index < mGrid.HeaderRows)
+                mGrid.EndComboEdit();
+                if (index < mGrid.HeaderRows || mGrid.mColumnCount == 0)
                 {
                     mGrid.ShowAll();
                     return;
@@ -310,7 +368,8 @@ namespace SourceGrid
             {
                 int headerRows = mGrid.HeaderRows;
                 mGrid.mCells.RemoveAt(index);
-                if (index < headerRows)
+                mGrid.EndComboEdit();
+                if (index < headerRows || mGrid.mColumnCount == 0)
                     mGrid.ShowAll();
                 else
                     mGrid.mView.Rows.RemoveAt(index - headerRows);
