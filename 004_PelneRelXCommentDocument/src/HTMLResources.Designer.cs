@@ -7,7 +7,7 @@ namespace PelneRel.XComment.Document
     using System.Resources;
 
     [DebuggerNonUserCode, GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
-    internal class HTMLResources
+    public class HTMLResources
     {
         private static ResourceManager resourceMan;
         private static CultureInfo resourceCulture;
@@ -116,7 +116,15 @@ namespace PelneRel.XComment.Document
             }
         }
 
-        internal static string Preview
+        public static string NoPreview
+        {
+            get
+            {
+                return ResourceManager.GetString("NoPreview", resourceCulture);
+            }
+        }
+
+        public static string Preview
         {
             get
             {

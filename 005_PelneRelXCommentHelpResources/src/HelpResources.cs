@@ -21,11 +21,11 @@ namespace PelneRel.XComment.HelpResources
             /// <summary>
             /// Folder path which is containing css files.
             /// </summary>
-            public const string CSSFolder = "css\\";
+            public static readonly string CSSFolder = "css" + Path.DirectorySeparatorChar;
             /// <summary>
             /// Folder path which is containing images.
             /// </summary>
-            public const string ImagesFolder = "images\\";
+            public static readonly string ImagesFolder = "images" + Path.DirectorySeparatorChar;
 
             #region Images
 
