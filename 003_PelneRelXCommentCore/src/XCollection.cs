@@ -106,6 +106,11 @@ namespace PelneRel.XComment.Core
             }
         }
 
+        public IEnumerator<T> GetEnumerator()
+        {
+            return list.GetEnumerator();
+        }
+
         /// <summary>
         /// Creates and initializes a new instance of XIterator class.
         /// </summary>

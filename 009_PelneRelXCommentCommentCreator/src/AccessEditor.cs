@@ -14,10 +14,10 @@ namespace PelneRel.XComment.CommentCreator
             // added twice.
             if (cmbAccess.Items.Count == 0)
             {
-                cmbAccess.Items.Add(EnumerationConverter.GetAccessModifierName(AccessModifier.PUBLIC));
-                cmbAccess.Items.Add(EnumerationConverter.GetAccessModifierName(AccessModifier.PROTECTED));
-                cmbAccess.Items.Add(EnumerationConverter.GetAccessModifierName(AccessModifier.PRIVATE));
-                Value = AccessModifier.PUBLIC;
+                cmbAccess.Items.Add(EnumerationConverter.GetAccessModifierName(AccessModifier.Public));
+                cmbAccess.Items.Add(EnumerationConverter.GetAccessModifierName(AccessModifier.Protected));
+                cmbAccess.Items.Add(EnumerationConverter.GetAccessModifierName(AccessModifier.Private));
+                Value = AccessModifier.Public;
             }
         }
         [EditorBrowsable(EditorBrowsableState.Never)]

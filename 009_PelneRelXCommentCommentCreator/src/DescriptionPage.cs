@@ -147,22 +147,22 @@ namespace PelneRel.XComment.CommentCreator
             // Otherwise the as-cast yields null and the property read throws.
             switch (item.Type)
             {
-                case ObjectType.TYPE_CLASS:
+                case ObjectType.Class:
                     this.txbLongDescription.Text = (item as XClass).LongDescription;
                     this.txbShortDescription.Text = (item as XClass).ShortDescription;
                     break;
 
-                case ObjectType.TYPE_FUNCTION:
+                case ObjectType.Function:
                     this.txbLongDescription.Text = (item as XFunction).LongDescription;
                     this.txbShortDescription.Text = (item as XFunction).ShortDescription;
                     break;
 
-                case ObjectType.TYPE_DATA_MEMBER:
+                case ObjectType.DataMember:
                     this.txbLongDescription.Text = (item as XDataMember).LongDescription;
                     this.txbShortDescription.Text = (item as XDataMember).ShortDescription;
                     break;
 
-                case ObjectType.TYPE_NAMESPACE:
+                case ObjectType.Namespace:
                     this.txbLongDescription.Text = (item as XNamespace).LongDescription;
                     this.txbShortDescription.Text = (item as XNamespace).ShortDescription;
                     break;
@@ -190,22 +190,22 @@ namespace PelneRel.XComment.CommentCreator
             // cast, so the same Type/class match is required.
             switch (item.Type)
             {
-                case ObjectType.TYPE_CLASS:
+                case ObjectType.Class:
                     (item as XClass).LongDescription = this.txbLongDescription.Text;
                     (item as XClass).ShortDescription = this.txbShortDescription.Text;
                     break;
 
-                case ObjectType.TYPE_FUNCTION:
+                case ObjectType.Function:
                     (item as XFunction).LongDescription = this.txbLongDescription.Text;
                     (item as XFunction).ShortDescription = this.txbShortDescription.Text;
                     break;
 
-                case ObjectType.TYPE_DATA_MEMBER:
+                case ObjectType.DataMember:
                     (item as XDataMember).LongDescription = this.txbLongDescription.Text;
                     (item as XDataMember).ShortDescription = this.txbShortDescription.Text;
                     break;
 
-                case ObjectType.TYPE_NAMESPACE:
+                case ObjectType.Namespace:
                     (item as XNamespace).LongDescription = this.txbLongDescription.Text;
                     (item as XNamespace).ShortDescription = this.txbShortDescription.Text;
                     break;

@@ -325,7 +325,7 @@ namespace PelneRel.XComment.CommentCreator
         /// </summary>
         public bool AddException(IXBasicInfo obj)
         {
-            if (obj.Type != ObjectType.Exception)
+            if (obj.Type != ObjectType.Class)
                 return false;
 
             for (int i = 1; i < grExceptions.RowsCount; i++)

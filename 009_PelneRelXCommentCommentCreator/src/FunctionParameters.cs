@@ -17,12 +17,6 @@ using PelneRel.XComment.CommentCreator.Specialized;
 namespace PelneRel.XComment.CommentCreator
 {
     /// <summary>
-    /// Raised after SaveItem has written the edited signature back, with the saved function as the
-    /// argument.
-    /// </summary>
-    public delegate void FunctionSignatureChangeDelegate(IXBasicInfo item);
-
-    /// <summary>
     /// Ozel degiskenlerin olusturuldugu yer
     /// </summary>
     public partial class FunctionParametersPage : BasePage

@@ -93,7 +93,7 @@ namespace PelneRel.XComment.CommentCreator
             menuItem.ShortcutKeys = Keys.Control | Keys.O;
             menuItem.ShowShortcutKeys = true;
             htmlTagMenuItem.DropDownItems.Add(menuItem);
-            menuItem = new XToolStripMenuItem<XTextTransformer.HTMLTags>("Unordered List", Images.UnorderedList, addHTMLTag, XTextTransformer.HTMLTags.UnOrderedList);
+            menuItem = new XToolStripMenuItem<XTextTransformer.HTMLTags>("Unordered List", Images.UnorderedList, addHTMLTag, XTextTransformer.HTMLTags.UnorderedList);
             menuItem.ShortcutKeys = Keys.Control | Keys.N;
             menuItem.ShowShortcutKeys = true;
             htmlTagMenuItem.DropDownItems.Add(menuItem);
@@ -115,15 +115,15 @@ namespace PelneRel.XComment.CommentCreator
             menuItem.ShowShortcutKeys = true;
             htmlTagMenuItem.DropDownItems.Add(menuItem);
             htmlTagMenuItem.DropDownItems.Add(new ToolStripSeparator());
-            menuItem = new XToolStripMenuItem<XTextTransformer.HTMLTags>("Bold", Images.Bold, addHTMLTag, XTextTransformer.HTMLTags.Bold);
+            menuItem = new XToolStripMenuItem<XTextTransformer.HTMLTags>("Bold", Images.Bold, addHTMLTag, XTextTransformer.HTMLTags.BoldText);
             menuItem.ShortcutKeys = Keys.Control | Keys.B;
             menuItem.ShowShortcutKeys = true;
             htmlTagMenuItem.DropDownItems.Add(menuItem);
-            menuItem = new XToolStripMenuItem<XTextTransformer.HTMLTags>("Italic", Images.Italic, addHTMLTag, XTextTransformer.HTMLTags.Italic);
+            menuItem = new XToolStripMenuItem<XTextTransformer.HTMLTags>("Italic", Images.Italic, addHTMLTag, XTextTransformer.HTMLTags.ItalicText);
             menuItem.ShortcutKeys = Keys.Control | Keys.I;
             menuItem.ShowShortcutKeys = true;
             htmlTagMenuItem.DropDownItems.Add(menuItem);
-            menuItem = new XToolStripMenuItem<XTextTransformer.HTMLTags>("Underlined", Images.Underlined, addHTMLTag, XTextTransformer.HTMLTags.Underline);
+            menuItem = new XToolStripMenuItem<XTextTransformer.HTMLTags>("Underlined", Images.Underlined, addHTMLTag, XTextTransformer.HTMLTags.UnderlinedText);
             menuItem.ShortcutKeys = Keys.Control | Keys.U;
             menuItem.ShowShortcutKeys = true;
             htmlTagMenuItem.DropDownItems.Add(menuItem);
@@ -178,7 +178,7 @@ namespace PelneRel.XComment.CommentCreator
                 {
 
                     IXBasicInfo node = XInstanceManager.Instance.Nodes[XStripItem.QualifiedName];
-                    if (node.Type == ObjectType.FUNCTION || node.Type == ObjectType.DATA_MEMBER)
+                    if (node.Type == ObjectType.Function || node.Type == ObjectType.DataMember)
                     {
                         // Functions and data members are shown with their parent's name, e.g.
                         // "$NS.Cls.f$Cls.f$" for member "f" of class "Cls".
@@ -482,7 +482,7 @@ namespace PelneRel.XComment.CommentCreator
         {
             XToolStripMenuItem<Object> xItem;
             ToolStripMenuItem menuParent;
-            if (item.Type == ObjectType.FUNCTION)
+            if (item.Type == ObjectType.Function)
             {
                 xItem = new XToolStripMenuItem<Object>(item.Name, CodeImages.PublicFunction, this.MenuItemClick);
                 // The overload group must be registered before its member functions arrive, or the
@@ -504,13 +504,13 @@ namespace PelneRel.XComment.CommentCreator
             {
                 switch (item.Type)
                 {
-                    case ObjectType.CLASS:
+                    case ObjectType.Class:
                         xItem = new XToolStripMenuItem<Object>(item.Name, CodeImages.PublicClass, this.MenuItemClick);
                         break;
-                    case ObjectType.DATA_MEMBER:
+                    case ObjectType.DataMember:
                         xItem = new XToolStripMenuItem<Object>(item.Name, CodeImages.PublicDataMember, this.MenuItemClick);
                         break;
-                    case ObjectType.NAMESPACE:
+                    case ObjectType.Namespace:
                         xItem = new XToolStripMenuItem<Object>(item.Name, CodeImages.Namespace, this.MenuItemClick);
                         break;
                     default:
@@ -649,7 +649,7 @@ namespace PelneRel.XComment.CommentCreator
                 return;
             }
             // ignore function and function overload name changes
-            if (item.Type == ObjectType.FUNCTION || item.Type == ObjectType.FUNCTION_OVERLOAD)
+            if (item.Type == ObjectType.Function || item.Type == ObjectType.FunctionOverload)
             {
                 return;
             }

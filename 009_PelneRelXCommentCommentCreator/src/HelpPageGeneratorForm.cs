@@ -156,13 +156,13 @@ namespace PelneRel.XComment.CommentCreator
         {
             switch (progressType)
             {
-                case DocumentGenerateProgressValueTypes.MaxValue:
+                case DocumentGenerateProgressValueTypes.Count:
                     this.maxValue = value;
                     break;
-                case DocumentGenerateProgressValueTypes.IncrementalValue:
+                case DocumentGenerateProgressValueTypes.Increment:
                     this.value += value;
                     break;
-                case DocumentGenerateProgressValueTypes.CompleteValue:
+                case DocumentGenerateProgressValueTypes.Value:
                     this.value = value;
                     break;
                 default:
@@ -267,7 +267,7 @@ namespace PelneRel.XComment.CommentCreator
             // caption, while any other state is only logged.
             switch (currentState)
             {
-                case DocumentGenerationStates.DocumentGenerationCanceled: //Cancelled
+                case DocumentGenerationStates.Canceled: //Cancelled
                     this.MessageLogger(string.Format("{0} : {1}", currentState, stateMessage));
                     if (showUIMessage)
                         CrossThreadMessageBoxShow(
@@ -284,7 +284,7 @@ namespace PelneRel.XComment.CommentCreator
                     break;
                 // A completed run is logged only when no message box is shown, so the message
                 // appears in one place or the other.
-                case DocumentGenerationStates.DocumentGenerationCompleted://Completed succesfully
+                case DocumentGenerationStates.Completed://Completed succesfully
                     if (showUIMessage)
                         CrossThreadMessageBoxShow(
                             string.Format("Document generation completed!\n{0}", stateMessage),
@@ -298,7 +298,7 @@ namespace PelneRel.XComment.CommentCreator
                     SetCloseButtonText("&Close");
                     this.docGenerator = null;
                     break;
-                case DocumentGenerationStates.DocumentGenerationFailed://failed
+                case DocumentGenerationStates.Failed://failed
                     this.MessageLogger(string.Format("{0} : {1}", currentState, stateMessage));
                     if (showUIMessage)
                         CrossThreadMessageBoxShow(
@@ -342,12 +342,12 @@ namespace PelneRel.XComment.CommentCreator
             // While a run is in progress this button cancels the run. Otherwise it closes the
             // dialog, and btnGenerate_Click switches the caption to match.
             if (this.docGenerator != null
-                && this.docGenerator.DocumentGenerationState == DocumentGenerationStates.DocumentGenerationInProgress)
+                && this.docGenerator.DocumentGenerationState == DocumentGenerationStates.Working)
             {
                 // Cancelling only changes the generator's state. The generator is expected to
                 // notice the change and stop. The buttons come back at once without waiting for
                 // it.
-                this.docGenerator.DocumentGenerationState = DocumentGenerationStates.DocumentGenerationCanceled;
+                this.docGenerator.DocumentGenerationState = DocumentGenerationStates.Canceled;
                 EnableUIObjectInvoker(this.btnGenerate, true);
                 this.btnSelectHHCFile.Enabled = true;
                 this.btnSelectOutputCHMFile.Enabled = true;
@@ -583,7 +583,7 @@ namespace PelneRel.XComment.CommentCreator
             // The file pickers are ignored while a run is in progress, so the paths in use cannot
             // change mid-run.
             if (this.docGenerator != null
-                && this.docGenerator.DocumentGenerationState == DocumentGenerationStates.DocumentGenerationInProgress)
+                && this.docGenerator.DocumentGenerationState == DocumentGenerationStates.Working)
             {
                 return;
             }
@@ -611,7 +611,7 @@ namespace PelneRel.XComment.CommentCreator
         private void SelectXslStyleSheetFile(object sender, EventArgs e)
         {
             if (this.docGenerator != null
-                && this.docGenerator.DocumentGenerationState == DocumentGenerationStates.DocumentGenerationInProgress)
+                && this.docGenerator.DocumentGenerationState == DocumentGenerationStates.Working)
             {
                 return;
             }
@@ -645,7 +645,7 @@ namespace PelneRel.XComment.CommentCreator
         private void SelectCHMPath(object sender, EventArgs e)
         {
             if (this.docGenerator != null
-                && this.docGenerator.DocumentGenerationState == DocumentGenerationStates.DocumentGenerationInProgress)
+                && this.docGenerator.DocumentGenerationState == DocumentGenerationStates.Working)
             {
                 return;
             }
@@ -672,7 +672,7 @@ namespace PelneRel.XComment.CommentCreator
         private void SelectTargetFolder(object sender, EventArgs e)
         {
             if (this.docGenerator != null
-                && this.docGenerator.DocumentGenerationState == DocumentGenerationStates.DocumentGenerationInProgress)
+                && this.docGenerator.DocumentGenerationState == DocumentGenerationStates.Working)
             {
                 return;
             }
@@ -737,7 +737,7 @@ namespace PelneRel.XComment.CommentCreator
         {
             if (this.docGenerator != null
                           && this.docGenerator.DocumentGenerationState ==
-                                DocumentGenerationStates.DocumentGenerationInProgress)
+                                DocumentGenerationStates.Working)
             {
                 // e.Cancel becomes true only when the user answers No. On Yes, the run is marked
                 // cancelled and the form goes on closing.
@@ -745,7 +745,7 @@ namespace PelneRel.XComment.CommentCreator
                     "Question?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
                 if (!e.Cancel)
                 {
-                    this.docGenerator.DocumentGenerationState = DocumentGenerationStates.DocumentGenerationCanceled;
+                    this.docGenerator.DocumentGenerationState = DocumentGenerationStates.Canceled;
                 }
             }
 

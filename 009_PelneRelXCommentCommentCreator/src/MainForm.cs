@@ -876,7 +876,7 @@ namespace PelneRel.XComment.CommentCreator
 										// Specialize stays visible for every class but is only
 										// enabled when the Generic flag is set in the class
 										// attributes.
-										if ((((item as PelneRel.XComment.Core.XClass).Attributes) & PelneRel.XComment.Core.XClassAttributes.Generic) != PelneRel.XComment.Core.XClassAttributes.Generic)
+										if ((((item as PelneRel.XComment.Core.XClass).Attributes) & PelneRel.XComment.Core.ClassAttributes.Template) != PelneRel.XComment.Core.ClassAttributes.Template)
 										{
 												trb.Enabled = false;
 										}
@@ -905,7 +905,7 @@ namespace PelneRel.XComment.CommentCreator
 										tsToolbar.Items.Add(NewToolbarItem("Generate Document", Images.Book, new EventHandler(XNodeView.OnMenuItemDown), XTreeViewOperationCodes.GenerateHelp));
 										tsToolbar.Items.Add(NewToolbarTextItem(item.QualifiedName));
 										break;
-								case PelneRel.XComment.Core.ObjectType.Enum:
+								case PelneRel.XComment.Core.ObjectType.DataMember:
 										tsToolbar.Items.Add(NewToolbarItem("View", Images.NewDoc, new EventHandler(XNodeView.OnMenuItemDown), XTreeViewOperationCodes.View));
 										tsToolbar.Items.Add(NewToolbarItem("Add as See Also Link", Images.Link, new EventHandler(XNodeView.OnMenuItemDown), XTreeViewOperationCodes.AddasSeeAlsoLink));
 										InitializeCopyOptions();

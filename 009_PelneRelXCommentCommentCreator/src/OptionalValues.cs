@@ -166,23 +166,23 @@ namespace PelneRel.XComment.CommentCreator
 
             switch (type)
             {
-                case ObjectType.XClass:
+                case ObjectType.Class:
                     {
                         this.PrepareForClass();
                         break;
                     }
-                case ObjectType.XDataMember:
+                case ObjectType.DataMember:
                     {
                         this.PrepareForDataMember();
 
                         break;
                     }
-                case ObjectType.XFunction:
+                case ObjectType.Function:
                     {
                         this.PrepareForFunction();
                         break;
                     }
-                case ObjectType.XNamespace:
+                case ObjectType.Namespace:
                     {
                         this.PrepareForNamespace();
                         break;
@@ -215,23 +215,23 @@ namespace PelneRel.XComment.CommentCreator
             // New call.
             switch (this.item.Type)
             {
-                case ObjectType.XClass:
+                case ObjectType.Class:
                     {
                         this.PrepareForClass();
                         break;
                     }
-                case ObjectType.XDataMember:
+                case ObjectType.DataMember:
                     {
                         this.PrepareForDataMember();
 
                         break;
                     }
-                case ObjectType.XFunction:
+                case ObjectType.Function:
                     {
                         this.PrepareForFunction();
                         break;
                     }
-                case ObjectType.XNamespace:
+                case ObjectType.Namespace:
                     {
                         this.PrepareForNamespace();
                         break;
@@ -363,7 +363,7 @@ namespace PelneRel.XComment.CommentCreator
                             // Exceptions only exist on functions, and the cast below needs obj to
                             // be an XFunction; copying onto a non-function item would fill a page
                             // that is never shown for it.
-                            if (obj.Type != ObjectType.XFunction || this.item.Type != ObjectType.XFunction)
+                            if (obj.Type != ObjectType.Function || this.item.Type != ObjectType.Function)
                                 return;
 
                             // This uses return instead of break; it has the same effect here
@@ -373,7 +373,7 @@ namespace PelneRel.XComment.CommentCreator
                         }
                     case CopyOptions.InputParameters:
                         {
-                            if (obj.Type != ObjectType.XFunction || this.item.Type != ObjectType.XFunction)
+                            if (obj.Type != ObjectType.Function || this.item.Type != ObjectType.Function)
                                 return;
 
                             this.Parameters.LoadParametersFrom((obj as XFunction).Parameters);
@@ -411,7 +411,7 @@ namespace PelneRel.XComment.CommentCreator
                             // The return parameter is replaced even when the source has none:
                             // passing null copies "no return parameter" instead of keeping the old
                             // one.
-                            if (obj.Type != ObjectType.XFunction || this.item.Type != ObjectType.XFunction)
+                            if (obj.Type != ObjectType.Function || this.item.Type != ObjectType.Function)
                                 return;
 
                             if ((obj as XFunction).HasReturnParameter)
@@ -442,7 +442,7 @@ namespace PelneRel.XComment.CommentCreator
                             // Namespaces have no syntax page. For other targets, class syntax and
                             // member syntax go to different pages, so the source type picks which
                             // page is written.
-                            if (this.item.Type == ObjectType.XNamespace)
+                            if (this.item.Type == ObjectType.Namespace)
                                 break;
 
                             if (obj is XClass)

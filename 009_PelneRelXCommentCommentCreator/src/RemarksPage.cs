@@ -125,7 +125,7 @@ namespace PelneRel.XComment.CommentCreator
 					txbRemarks.Text = (item as XFunction).Remarks;
 					break;
 
-				case ObjectType.Member:
+				case ObjectType.DataMember:
 					txbRemarks.Text = (item as XDataMember).Remarks;
 					break;
 
@@ -159,7 +159,7 @@ namespace PelneRel.XComment.CommentCreator
 					(item as XFunction).Remarks = txbRemarks.Text;
 					break;
 
-				case ObjectType.Member:
+				case ObjectType.DataMember:
 					(item as XDataMember).Remarks = txbRemarks.Text;
 					break;
 

@@ -289,7 +289,7 @@ namespace PelneRel.XComment.CommentCreator
         {
             if (this.item == null)
                 return;
-            if (this.item.Type != ObjectType.XFunction)
+            if (this.item.Type != ObjectType.Function)
                 return;
 
             this.AddFunctionOverloadSeeAlsoLink(this.item);
@@ -317,7 +317,7 @@ namespace PelneRel.XComment.CommentCreator
             
             // For a function or getter the text is "Parent.Name typename" with the type name in
             // lower case; other kinds get "Name [Template ]Interface" or "Name TypeName".
-            if (obj.Type == ObjectType.XPropertyGet || obj.Type == ObjectType.XFunction)
+            if (obj.Type == ObjectType.DataMember || obj.Type == ObjectType.Function)
             {
                 text = obj.Parent.Name + "." + obj.Name + " " + EnumerationConverter.GetObjectTypeName(obj.Type).ToLower();
             }
@@ -325,10 +325,10 @@ namespace PelneRel.XComment.CommentCreator
             {
                 text += " ";
 
-                if (obj.Type == ObjectType.XClass && (((XClass)(XBasicInfo)obj).Attributes & ClassAttributes.TemplateClass) == ClassAttributes.TemplateClass)
+                if (obj.Type == ObjectType.Class && (((XClass)(XBasicInfo)obj).Attributes & ClassAttributes.Template) == ClassAttributes.Template)
                     text += "Template ";
 
-                if (obj.Type == ObjectType.XClass && (((XClass)(XBasicInfo)obj).Attributes & ClassAttributes.Interface) == ClassAttributes.Interface)
+                if (obj.Type == ObjectType.Class && (((XClass)(XBasicInfo)obj).Attributes & ClassAttributes.Interface) == ClassAttributes.Interface)
                     text += "Interface";
                 else
                     text += EnumerationConverter.GetObjectTypeName(obj.Type);
@@ -361,7 +361,7 @@ namespace PelneRel.XComment.CommentCreator
             string nameWithoutTag = obj.Parent.Name + "." + obj.Name;
             // A static function gives "Cls.Foo overloads"; any other gives "Cls.Foo function
             // overloads".
-            string text = string.Format(nameWithoutTag + "{0} overloads", (((XFunction)(XBasicInfo)obj).Attributes & FunctionAttributes.StaticFunction) == FunctionAttributes.StaticFunction ? "" : " function");
+            string text = string.Format(nameWithoutTag + "{0} overloads", (((XFunction)(XBasicInfo)obj).Attributes & FunctionAttributes.Static) == FunctionAttributes.Static ? "" : " function");
             this.grSeeAlsoLinks[ind, 0] = new SourceGrid.Cells.Cell(text, mTextEditor);
             this.grSeeAlsoLinks[ind, 1] = new SourceGrid.Cells.Cell(target, mLinkEditor);
             this.grSeeAlsoLinks[ind, 2] = this.GenerateDeleteButton();

@@ -552,7 +552,7 @@ namespace PelneRel.XComment.CommentCreator
             // A new solution cannot be chosen while a parse is running or is waiting to terminate.
             if(solImporter != null) // still busy
             {
-                if (solImporter.ParseState == ParseStates.Parsing || solImporter.ParseState == ParseStates.WaiteForTermination)
+                if (solImporter.ParseState == ParseStates.Ongoing || solImporter.ParseState == ParseStates.PendingStop)
                 {
                     MessageBox.Show(this, "Another parsing operation still continues!", "Busy!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -639,7 +639,7 @@ namespace PelneRel.XComment.CommentCreator
             // close again once the parser is disposed.
             if (this.solImporter != null) // still busy
             {
-                if (solImporter.ParseState == ParseStates.Parsing || solImporter.ParseState == ParseStates.WaiteForTermination)
+                if (solImporter.ParseState == ParseStates.Ongoing || solImporter.ParseState == ParseStates.PendingStop)
                 {
                     if (MessageBox.Show(this, "Parsing operation still continues! Are you sure to end?", "Busy!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
@@ -714,7 +714,7 @@ namespace PelneRel.XComment.CommentCreator
         {
             if(this.solImporter != null) // still busy
             {
-                if (solImporter.ParseState == ParseStates.Parsing || solImporter.ParseState == ParseStates.WaiteForTermination)
+                if (solImporter.ParseState == ParseStates.Ongoing || solImporter.ParseState == ParseStates.PendingStop)
                 {
                     MessageBox.Show(this, "Another parsing operation still continues!", "Busy!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -855,7 +855,7 @@ namespace PelneRel.XComment.CommentCreator
 
                 // Counting phase
                 this.SetValue(ProgressValueTypes.Value, 0, true);
-                this.SetValue(ProgressValueTypes.MaxValue, 0, true);
+                this.SetValue(ProgressValueTypes.Count, 0, true);
                 this.SetLabelTextInvoker(this.lbProcess, "counting before import...");
                 foreach (TreeNode node in this.tvObjects.Nodes)
                 {
@@ -918,7 +918,7 @@ namespace PelneRel.XComment.CommentCreator
             // follow the same rule.
             if(node.Checked)
             {
-                this.SetValue(ProgressValueTypes.Add, 1, true);
+                this.SetValue(ProgressValueTypes.Increment, 1, true);
                 foreach (TreeNode n in node.Nodes)
                 {
                     this.CountSelected(n);
@@ -942,10 +942,10 @@ namespace PelneRel.XComment.CommentCreator
             // Value and MaxValue overwrite the stored number.
             switch(type)
             {
-                case ProgressValueTypes.MaxValue:
+                case ProgressValueTypes.Count:
                     this.maxValue = value;
                     break;
-                case ProgressValueTypes.Add:
+                case ProgressValueTypes.Increment:
                     if (isCounting) this.maxValue++;
                     else this.value++;
                     break;
@@ -989,7 +989,7 @@ namespace PelneRel.XComment.CommentCreator
             // enabled again below.
             if (this.solImporter != null)
             {
-                if (solImporter.ParseState == ParseStates.Finished)
+                if (solImporter.ParseState == ParseStates.Completed)
                 {
                     // add parsed projects under the solution item in the treeview.
                     SortedDictionary<string, CodeNamespace> nodes = solImporter.ParsedProject.Namespaces;
@@ -1027,7 +1027,7 @@ namespace PelneRel.XComment.CommentCreator
                 // Visual Studio writes a header such as "Microsoft Visual Studio Solution File,
                 // Format Version 12.00".
                 string[] lines = File.ReadAllLines(this.txbSolutionPath.Text);
-                if (lines == null || lines.Length == 0) return VSVersions.None;
+                if (lines == null || lines.Length == 0) return VSVersions.Unknown;
 
                 foreach (string l in lines)
                 {
@@ -1048,10 +1048,10 @@ namespace PelneRel.XComment.CommentCreator
             catch
             {
                 // Any read or parse failure yields None.
-                return VSVersions.None;
+                return VSVersions.Unknown;
             }
 
-            return VSVersions.None;
+            return VSVersions.Unknown;
         }
 
         /// <summary>
@@ -1137,7 +1137,7 @@ namespace PelneRel.XComment.CommentCreator
 
             // The progress value advances for every checked node reached, whether or not a link is
             // set.
-            this.SetValue(ProgressValueTypes.Add, 1, false);
+            this.SetValue(ProgressValueTypes.Increment, 1, false);
 
             ICodeObject nodeObject = node.Tag as ICodeObject;
             if(nodeObject == null)
@@ -1208,7 +1208,7 @@ namespace PelneRel.XComment.CommentCreator
             if (cancelImportProgress) return;
 
             if (!node.Checked) return;
-            this.SetValue(ProgressValueTypes.Add, 1, false);
+            this.SetValue(ProgressValueTypes.Increment, 1, false);
 
             ICodeObject nodeObject = node.Tag as ICodeObject;
             if(nodeObject == null)
@@ -1291,7 +1291,7 @@ namespace PelneRel.XComment.CommentCreator
 
             // Only items that are actually created advance the progress value, so after a partial
             // re-import the bar can stop short of the counted maximum.
-            this.SetValue(ProgressValueTypes.Add, 1, false);
+            this.SetValue(ProgressValueTypes.Increment, 1, false);
 
             // add item
             IXBasicInfo theInfo = null;

@@ -11,7 +11,7 @@ using DevAge.Drawing;
 using ComboBox = SourceGrid.Cells.Editors.ComboBox;
 using PelneRel.XComment.Core;
 using PelneRel.XComment.CommentCreator.Specialized;
-using PelneRel.XSolutionImport;
+using PelneRel.XComment.SolutionImport;
 
 namespace PelneRel.XComment.CommentCreator
 {

@@ -270,7 +270,7 @@ namespace PelneRel.XComment.CommentCreator
                     // folder. The URI is still built, so the browser may show a missing-file page.
                     try                                                      
                     {                                                        
-                        System.IO.File.WriteAllText(tempFolder + "PreviewFailed.html", string.Format( PelneRel.XComment.HelpResources.HTMLResources.NoPreview, ex.Message));
+                        System.IO.File.WriteAllText(tempFolder + "PreviewFailed.html", string.Format( PelneRel.XComment.Document.HTMLResources.NoPreview, ex.Message));
                     }                                                        
                     catch { }
                     uri = new Uri(tempFolder + "PreviewFailed.html", UriKind.Absolute);

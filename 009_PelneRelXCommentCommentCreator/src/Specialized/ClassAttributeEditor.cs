@@ -50,12 +50,12 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             {
                 // Starts from NONE and ORs in one flag per checked box, so no box checked gives
                 // NONE.
-                ClassAttributes classAttr = ClassAttributes.NONE;
+                ClassAttributes classAttr = ClassAttributes.Void;
 
-                if (chbAbstract.Checked) classAttr |= ClassAttributes.ABSTRACT;
-                if (chbInterface.Checked) classAttr |= ClassAttributes.INTERFACE;
-                if (chbSealed.Checked) classAttr |= ClassAttributes.SEALED;
-                if (chbTemplate.Checked) classAttr |= ClassAttributes.TEMPLATE;
+                if (chbAbstract.Checked) classAttr |= ClassAttributes.Abstract;
+                if (chbInterface.Checked) classAttr |= ClassAttributes.Interface;
+                if (chbSealed.Checked) classAttr |= ClassAttributes.Sealed;
+                if (chbTemplate.Checked) classAttr |= ClassAttributes.Template;
 
                 return classAttr;
             }
@@ -66,10 +66,10 @@ namespace PelneRel.XComment.CommentCreator.Specialized
                 // box fires CheckedChangedRules, so of the exclusive flags the last one set wins.
                 // For example, ABSTRACT|SEALED reads back as SEALED, and ABSTRACT|INTERFACE reads
                 // back as INTERFACE.
-                chbAbstract.Checked = ((int)classAttr & (uint)ClassAttributes.ABSTRACT) == (uint)ClassAttributes.ABSTRACT;
-                chbInterface.Checked = ((int)classAttr & (uint)ClassAttributes.INTERFACE) == (uint)ClassAttributes.INTERFACE;
-                chbSealed.Checked = ((int)classAttr & (uint)ClassAttributes.SEALED) == (uint)ClassAttributes.SEALED;
-                chbTemplate.Checked = ((int)classAttr & (uint)ClassAttributes.TEMPLATE) == (uint)ClassAttributes.TEMPLATE;
+                chbAbstract.Checked = ((int)classAttr & (uint)ClassAttributes.Abstract) == (uint)ClassAttributes.Abstract;
+                chbInterface.Checked = ((int)classAttr & (uint)ClassAttributes.Interface) == (uint)ClassAttributes.Interface;
+                chbSealed.Checked = ((int)classAttr & (uint)ClassAttributes.Sealed) == (uint)ClassAttributes.Sealed;
+                chbTemplate.Checked = ((int)classAttr & (uint)ClassAttributes.Template) == (uint)ClassAttributes.Template;
             }
         }
 

@@ -281,7 +281,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             previewText = String.Format( previewText, this.tempCssFile.Substring( this.tempCssFile.LastIndexOf( "\\" ) + 1 ), this.preFormatted ? "<pre>" + text + "</pre>" : text );
 
             File.WriteAllText( this.tempWebFile, previewText );
-            File.WriteAllText( this.tempCssFile, HelpResources.CSS );
+            File.WriteAllText( this.tempCssFile, HelpResources.HelpResources.CSS );
 
             Uri webUri = new Uri( this.tempWebFile, UriKind.Absolute );
 
@@ -341,7 +341,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
 
                 foreach ( IXBasicInfo node in XInstanceManager.Instance.Nodes.Values )
                 {
-                    if ( node.Type == ObjectType.Assignment || node.Type == ObjectType.Class )
+                    if ( node.Type == ObjectType.Namespace || node.Type == ObjectType.Class )
                     {
                         // The key drops everything up to and including the first '#'. With no '#',
                         // IndexOf gives -1, so the whole name is kept. A duplicate key makes Add

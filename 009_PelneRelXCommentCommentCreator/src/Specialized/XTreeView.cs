@@ -623,7 +623,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
         }
 
         /// <summary>
-        /// Only classes flagged with Attributes.Template can be specialized. The cast to XClass
+        /// Only classes flagged with ClassAttributes.Template can be specialized. The cast to XClass
         /// assumes that any node reaching this point holds a class.
         /// </summary>
         private void SpecializeTemplateClass(TreeNode tnode)
@@ -632,7 +632,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             if (tnode.Tag == null || !(tnode.Tag is IXBasicInfo)) return;
             MainForm mainForm = this.mdiParent as MainForm;
             XClass tclass = tnode.Tag as XClass;
-            if ((tclass.Attributes & Attributes.Template) != Attributes.Template)
+            if ((tclass.Attributes & ClassAttributes.Template) != ClassAttributes.Template)
             {
                 return;
             }
