@@ -112,5 +112,28 @@ namespace PelneRel.XComment.Tests
             Assert.Equal("when full", function.Exceptions[1].Text);
             Assert.Equal("class#N::Full", function.Exceptions[1].Link);
         }
+
+        [Fact]
+        public void TemplateParameterTypeChosenInTheDropDownIsSaved()
+        {
+            XFunction function = NewFunction();
+            XTemplateParameter parameter = function.TemplateParameters.AddNew();
+            parameter.Name = "T";
+            parameter.IsSpecifierTypeName = true;
+            using (ItemViewer viewer = new ItemViewer(OpenMode.Edit, function))
+            {
+                viewer.Show();
+                Grid grid = GridOf<TemplateParametersPage>(viewer);
+                Click(grid, 1, 0);
+                ComboBox list = grid.Controls.OfType<ComboBox>().Single();
+                list.SelectedIndex = list.FindStringExact("Class");
+                list.DroppedDown = false;
+                Type(grid, 1, 1, "U");
+                Save(viewer);
+            }
+            Assert.Equal(1, function.TemplateParameters.Count);
+            Assert.False(function.TemplateParameters[0].IsSpecifierTypeName);
+            Assert.Equal("U", function.TemplateParameters[0].Name);
+        }
     }
 }
