@@ -50,7 +50,7 @@ namespace PelneRel.XComment.Tests
         }
 
         /// <summary>Selects the item's node as a click would, then fills and saves a new item from the menu.</summary>
-        private ItemViewer AddNew(string[] menu, string parentQN, string name)
+        private ItemViewer AddNew(string[] menu, string parentQN, string name, string qualifiedNamePart = null)
         {
             if (parentQN != null)
                 Tree.SelectedNode = FindNode(Tree.Nodes, parentQN);
@@ -59,9 +59,46 @@ namespace PelneRel.XComment.Tests
             ItemViewer viewer = (ItemViewer)main.MdiChildren.Last();
             Assert.Equal(OpenMode.New, viewer.Mode);
             Find<TextBox>(viewer, "txbName").Text = name;
-            Find<TextBox>(viewer, "txbQualifiedName").Text = name;
+            Find<TextBox>(viewer, "txbQualifiedName").Text = qualifiedNamePart ?? name;
             Find<Button>(viewer, "btnSave").PerformClick();
             return viewer;
+        }
+
+        /// <summary>Runs the action, closing each message box it shows; returns their captions.</summary>
+        private static string MessageBoxes(Action action)
+        {
+            string captions = "";
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    captions += f.Text + ";";
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); }
+            return captions;
+        }
+
+        /// <summary>Clicks an entry of the item's context menu in the tree, with its node selected.</summary>
+        private void ContextMenu(string qualifiedName, string entry)
+        {
+            TreeNode node = FindNode(Tree.Nodes, qualifiedName);
+            Tree.SelectedNode = node;
+            node.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == entry).PerformClick();
+        }
+
+        /// <summary>A namespace N with a class C holding function f and data member d.</summary>
+        private void AddSample()
+        {
+            AddNew(new[] { "Add New Objects", "Add Root Namespace" }, null, "N");
+            AddNew(new[] { "Add New Objects", "Add New Class" }, "namespace#N", "C");
+            AddNew(new[] { "Add New Objects", "Add New Function" }, "class#N::C", "f", "f( void )");
+            AddNew(new[] { "Add New Objects", "Add New Data Member" }, "class#N::C", "d");
+            foreach (Form f in main.MdiChildren) f.Close();
         }
 
         private static TreeNode FindNode(TreeNodeCollection nodes, string qualifiedName)
@@ -88,7 +125,58 @@ namespace PelneRel.XComment.Tests
         public void AddNewObjectsGoIntoTreeUnderTheirParents()
         {
             AddNew(new[] { "Add New Objects", "Add Root Namespace" }, null, "N");
-            Assert.NotNull(FindNode(Tree.Nodes, "namespace#N"));
+            AddNew(new[] { "Add New Objects", "Add New Namespace" }, "namespace#N", "M");
+            AddNew(new[] { "Add New Objects", "Add New Class" }, "namespace#N::M", "C");
+            ItemViewer function = AddNew(new[] { "Add New Objects", "Add New Function" }, "class#N::M::C", "f", "f( void )");
+            AddNew(new[] { "Add New Objects", "Add New Data Member" }, "class#N::M::C", "d");
+
+            TreeNode c = FindNode(Tree.Nodes, "class#N::M::C");
+            Assert.Same(FindNode(Tree.Nodes, "namespace#N::M"), c.Parent);
+            Assert.Equal(new[] { "function#N::M::C::f( void )", "datamember#N::M::C::d" }.OrderBy(q => q),
+                c.Nodes.Cast<TreeNode>().Select(n => ((IXBasicInfo)n.Tag).QualifiedName).OrderBy(q => q));
+            Assert.Equal(OpenMode.Edit, function.Mode);
+            Assert.Equal(7, Find<TabControl>(function, "tcSpecials").TabCount);
+
+            // a second class of the same qualified name is refused
+            string shown = MessageBoxes(() => AddNew(new[] { "Add New Objects", "Add New Class" }, "namespace#N::M", "C"));
+            Assert.Equal("Error!;", shown);
+            Assert.Equal(OpenMode.New, ((ItemViewer)main.MdiChildren.Last()).Mode);
+            Assert.Single(FindNode(Tree.Nodes, "namespace#N::M").Nodes.Cast<TreeNode>());
+        }
+    
+        [Fact]
+        public void ViewEditReloadSaveAndRemove()
+        {
+            AddSample();
+            ContextMenu("class#N::C", "View");
+            ItemViewer viewer = (ItemViewer)main.MdiChildren.Single();
+            Assert.Equal(OpenMode.View, viewer.Mode);
+            Assert.Equal("C", Find<TextBox>(viewer, "txbName").Text);
+            Button editReload = Find<Button>(viewer, "btnEditReload");
+
+            editReload.PerformClick();
+            Find<TextBox>(viewer, "txbName").Text = "Changed";
+            editReload.PerformClick();
+            Assert.Equal("C", Find<TextBox>(viewer, "txbName").Text);
+
+            editReload.PerformClick();
+            Find<TextBox>(viewer, "txbName").Text = "D";
+            Find<Control>(viewer, "txbShortDescription").Text = "short";
+            Find<Button>(viewer, "btnSave").PerformClick();
+            XClass c = (XClass)XInstanceManager.Instance.Nodes["class#N::C"];
+            Assert.Equal("D", c.Name);
+            Assert.Equal("short", c.ShortDescription);
+            Assert.Equal("D", FindNode(Tree.Nodes, "class#N::C").Text);
+            Assert.Equal(OpenMode.View, viewer.Mode);
+
+            ContextMenu("datamember#N::C::d", "Remove Selected");
+            Assert.Null(FindNode(Tree.Nodes, "datamember#N::C::d"));
+            Assert.False(XInstanceManager.Instance.Nodes.ContainsKey("datamember#N::C::d"));
+
+            AddNew(new[] { "Add New Objects", "Add New Data Member" }, "class#N::C", "e");
+            ContextMenu("class#N::C", "Remove Children");
+            Assert.Empty(FindNode(Tree.Nodes, "class#N::C").Nodes);
+            Assert.Equal(new[] { "class#N::C", "namespace#N" }, XInstanceManager.Instance.Nodes.Keys.OrderBy(k => k));
         }
     }
 }

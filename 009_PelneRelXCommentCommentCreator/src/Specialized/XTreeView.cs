@@ -709,10 +709,11 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             if (tnode == null) return;
             if (tnode.Tag == null || (tnode.Tag != null && !(tnode.Tag is IXBasicInfo))) return;
 
-            // This walks tnode.Nodes while removal can happen through the watcher callback. If the
-            // manager notifies at once and nodes are removed during the loop, the collection
-            // changes under the enumeration.
-            foreach (TreeNode node in tnode.Nodes)
+            // The manager removes each child's tree node through the watcher callback at once, so
+            // the nodes are copied out before the loop.
+            TreeNode[] nodes = new TreeNode[tnode.Nodes.Count];
+            tnode.Nodes.CopyTo(nodes, 0);
+            foreach (TreeNode node in nodes)
             {
                 this.RemoveSelected(node);
             }
