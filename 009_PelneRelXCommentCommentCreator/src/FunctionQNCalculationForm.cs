@@ -46,6 +46,7 @@ namespace PelneRel.XComment.CommentCreator
             this.txbQualifiedName = NewTextBox(212, 20);
             this.txbQualifiedName.ReadOnly = true;
             this.btnCalculate = new Button();
+            this.btnCalculate.Name = "btnCalculate";
             this.btnCalculate.Location = new Point(442, 244);
             this.btnCalculate.Size = new Size(80, 24);
             this.btnCalculate.Text = "C&alculate";
@@ -88,7 +89,7 @@ namespace PelneRel.XComment.CommentCreator
             return textBox;
         }
 
-        public string Owner { get { return txbOwner.Text; } set { txbOwner.Text = value; } }
+        public string OwnerName { get { return txbOwner.Text; } set { txbOwner.Text = value; } }
         public string FunctionName { get { return txbName.Text; } set { txbName.Text = value; } }
         public string Parameters { get { return txbParameters.Text; } set { txbParameters.Text = value; } }
         public string TemplateParameters { get { return txbTemplateParameters.Text; } set { txbTemplateParameters.Text = value; } }

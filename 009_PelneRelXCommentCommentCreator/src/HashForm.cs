@@ -37,6 +37,7 @@ namespace PelneRel.XComment.CommentCreator
             this.txbHash.Location = new Point(138, 40);
             this.txbHash.Size = new Size(330, 20);
             this.txbHash.ReadOnly = true;
+            this.btnCalculate.Name = "btnCalculate";
             this.btnCalculate.Location = new Point(302, 72);
             this.btnCalculate.Size = new Size(80, 24);
             this.btnCalculate.Text = "C&alculate";

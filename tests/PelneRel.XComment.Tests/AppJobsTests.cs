@@ -64,22 +64,25 @@ namespace PelneRel.XComment.Tests
             return viewer;
         }
 
-        /// <summary>Runs the action, closing each message box it shows; returns their captions.</summary>
-        private static string MessageBoxes(Action action)
+        /// <summary>Runs the action; each modal dialog it opens is handed to answer (which closes it).</summary>
+        private static void Dialogs(Action action, Action<Form> answer)
         {
-            string captions = "";
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    captions += f.Text + ";";
-                    f.Close();
-                }
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    answer(f);
             };
             timer.Start();
             try { action(); } finally { timer.Stop(); }
+        }
+
+        /// <summary>Runs the action, closing each message box it shows; returns their captions.</summary>
+        private static string MessageBoxes(Action action)
+        {
+            string captions = "";
+            Dialogs(action, f => { captions += f.Text + ";"; f.Close(); });
             return captions;
         }
 
@@ -177,6 +180,64 @@ namespace PelneRel.XComment.Tests
             ContextMenu("class#N::C", "Remove Children");
             Assert.Empty(FindNode(Tree.Nodes, "class#N::C").Nodes);
             Assert.Equal(new[] { "class#N::C", "namespace#N" }, XInstanceManager.Instance.Nodes.Keys.OrderBy(k => k));
+        }
+    
+        [Fact]
+        public void RepositoryIsWrittenAndLoadedBack()
+        {
+            string file = Path.GetTempFileName();
+            AddSample();
+            main.SetAutoExport(file);
+            Menu("File", "Repository", "Save All").PerformClick();
+            Assert.Equal(4, File.ReadAllText(file).Split(new[] { "<object " }, StringSplitOptions.None).Length - 1);
+
+            ContextMenu("namespace#N", "Remove Selected");
+            Assert.Empty(Tree.Nodes);
+            Assert.True(main.InitializeFromFile(file));
+            Assert.Equal("f( void )", FindNode(Tree.Nodes, "function#N::C::f( void )").Text);
+            Assert.Equal(4, XInstanceManager.Instance.Nodes.Count);
+
+            Menu("File", "Repository", "Auto Save").PerformClick();
+            Assert.False(main.AutoSave);
+            Menu("File", "Repository", "Auto Save").PerformClick();
+            AddNew(new[] { "Add New Objects", "Add New Data Member" }, "class#N::C", "e");
+            main.Close();
+            Assert.Contains("datamember#N::C::e", File.ReadAllText(file));
+        }
+    
+        [Fact]
+        public void HashCopyAndFunctionQualifiedName()
+        {
+            AddSample();
+            string hash = null;
+            Dialogs(() => Menu("Documentation", "Hash").PerformClick(), f =>
+            {
+                ((HashForm)f).QualifiedName = "class#N::C";
+                Find<Button>(f, "btnCalculate").PerformClick();
+                hash = ((HashForm)f).Hash;
+                f.Close();
+            });
+            Assert.Equal(XInstanceManager.Instance.Nodes["class#N::C"].Hash, hash);
+
+            Tree.SelectedNode = FindNode(Tree.Nodes, "class#N::C");
+            Menu("Documentation", "Copy Item Hash").PerformClick();
+            Assert.Equal(hash, Clipboard.GetText());
+            Menu("Documentation", "Copy Item Qualified Name").PerformClick();
+            Assert.Equal("class#N::C", Clipboard.GetText());
+
+            string qualifiedName = null;
+            Dialogs(() => Menu("Documentation", "Calculate Function Qualified Name").PerformClick(), f =>
+            {
+                FunctionQNCalculationForm form = (FunctionQNCalculationForm)f;
+                form.OwnerName = "N::C";
+                form.FunctionName = "g";
+                form.Parameters = "int" + Environment.NewLine + "const char* = 0";
+                form.IsConstant = true;
+                Find<Button>(f, "btnCalculate").PerformClick();
+                qualifiedName = form.QualifiedName;
+                f.Close();
+            });
+            Assert.Equal("function#N::C::g( int, const char* = 0 ) const", qualifiedName);
         }
     }
 }
