@@ -1,0 +1,243 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using PelneRel.XComment.CommentCreator;
+using PelneRel.XComment.Core;
+using Xunit;
+
+namespace PelneRel.XComment.Tests
+{
+    /// <summary>
+    /// The program's jobs driven through its main window, menus, tree and item viewers (needs a display).
+    /// </summary>
+    public class AppJobsTests : IDisposable
+    {
+        private readonly MainForm main;
+
+        public AppJobsTests()
+        {
+            XInstanceManager.Instance.Initialize();
+            main = new MainForm();
+            main.Show();
+        }
+
+        public void Dispose()
+        {
+            main.SetAutoExport(Path.GetTempFileName());
+            main.Close();
+            main.Dispose();
+            XInstanceManager.Instance.Initialize();
+        }
+
+        private ToolStripMenuItem Menu(params string[] path)
+        {
+            ToolStripItemCollection items = main.MainMenuStrip.Items;
+            ToolStripMenuItem item = null;
+            foreach (string text in path)
+            {
+                item = items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "").StartsWith(text));
+                items = item.DropDownItems;
+            }
+            return item;
+        }
+
+        private TreeView Tree { get { return (TreeView)main.Controls.Find("XNodeView", false)[0]; } }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>Selects the item's node as a click would, then fills and saves a new item from the menu.</summary>
+        private ItemViewer AddNew(string[] menu, string parentQN, string name, string qualifiedNamePart = null)
+        {
+            if (parentQN != null)
+                Tree.SelectedNode = FindNode(Tree.Nodes, parentQN);
+            int before = main.MdiChildren.Length;
+            Menu(menu).PerformClick();
+            ItemViewer viewer = (ItemViewer)main.MdiChildren.Last();
+            Assert.Equal(OpenMode.New, viewer.Mode);
+            Find<TextBox>(viewer, "txbName").Text = name;
+            Find<TextBox>(viewer, "txbQualifiedName").Text = qualifiedNamePart ?? name;
+            Find<Button>(viewer, "btnSave").PerformClick();
+            return viewer;
+        }
+
+        /// <summary>Runs the action; each modal dialog it opens is handed to answer (which closes it).</summary>
+        private static void Dialogs(Action action, Action<Form> answer)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    answer(f);
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); }
+        }
+
+        /// <summary>Runs the action, closing each message box it shows; returns their captions.</summary>
+        private static string MessageBoxes(Action action)
+        {
+            string captions = "";
+            Dialogs(action, f => { captions += f.Text + ";"; f.Close(); });
+            return captions;
+        }
+
+        /// <summary>Clicks an entry of the item's context menu in the tree, with its node selected.</summary>
+        private void ContextMenu(string qualifiedName, string entry)
+        {
+            TreeNode node = FindNode(Tree.Nodes, qualifiedName);
+            Tree.SelectedNode = node;
+            node.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == entry).PerformClick();
+        }
+
+        /// <summary>A namespace N with a class C holding function f and data member d.</summary>
+        private void AddSample()
+        {
+            AddNew(new[] { "Add New Objects", "Add Root Namespace" }, null, "N");
+            AddNew(new[] { "Add New Objects", "Add New Class" }, "namespace#N", "C");
+            AddNew(new[] { "Add New Objects", "Add New Function" }, "class#N::C", "f", "f( void )");
+            AddNew(new[] { "Add New Objects", "Add New Data Member" }, "class#N::C", "d");
+            foreach (Form f in main.MdiChildren) f.Close();
+        }
+
+        private static TreeNode FindNode(TreeNodeCollection nodes, string qualifiedName)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if (((IXBasicInfo)node.Tag).QualifiedName == qualifiedName) return node;
+                TreeNode found = FindNode(node.Nodes, qualifiedName);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void StartShowsMenuToolbarAndTree()
+        {
+            Assert.Equal(new[] { "File", "Add New Objects", "Documentation", "Windows", "About" },
+                main.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text.Replace("&", "")));
+            Assert.NotNull(Tree);
+            Assert.NotNull(main.Icon);
+        }
+
+        [Fact]
+        public void AddNewObjectsGoIntoTreeUnderTheirParents()
+        {
+            AddNew(new[] { "Add New Objects", "Add Root Namespace" }, null, "N");
+            AddNew(new[] { "Add New Objects", "Add New Namespace" }, "namespace#N", "M");
+            AddNew(new[] { "Add New Objects", "Add New Class" }, "namespace#N::M", "C");
+            ItemViewer function = AddNew(new[] { "Add New Objects", "Add New Function" }, "class#N::M::C", "f", "f( void )");
+            AddNew(new[] { "Add New Objects", "Add New Data Member" }, "class#N::M::C", "d");
+
+            TreeNode c = FindNode(Tree.Nodes, "class#N::M::C");
+            Assert.Same(FindNode(Tree.Nodes, "namespace#N::M"), c.Parent);
+            Assert.Equal(new[] { "function#N::M::C::f( void )", "datamember#N::M::C::d" }.OrderBy(q => q),
+                c.Nodes.Cast<TreeNode>().Select(n => ((IXBasicInfo)n.Tag).QualifiedName).OrderBy(q => q));
+            Assert.Equal(OpenMode.Edit, function.Mode);
+            Assert.Equal(7, Find<TabControl>(function, "tcSpecials").TabCount);
+
+            // a second class of the same qualified name is refused
+            string shown = MessageBoxes(() => AddNew(new[] { "Add New Objects", "Add New Class" }, "namespace#N::M", "C"));
+            Assert.Equal("Error!;", shown);
+            Assert.Equal(OpenMode.New, ((ItemViewer)main.MdiChildren.Last()).Mode);
+            Assert.Single(FindNode(Tree.Nodes, "namespace#N::M").Nodes.Cast<TreeNode>());
+        }
+    
+        [Fact]
+        public void ViewEditReloadSaveAndRemove()
+        {
+            AddSample();
+            ContextMenu("class#N::C", "View");
+            ItemViewer viewer = (ItemViewer)main.MdiChildren.Single();
+            Assert.Equal(OpenMode.View, viewer.Mode);
+            Assert.Equal("C", Find<TextBox>(viewer, "txbName").Text);
+            Button editReload = Find<Button>(viewer, "btnEditReload");
+
+            editReload.PerformClick();
+            Find<TextBox>(viewer, "txbName").Text = "Changed";
+            editReload.PerformClick();
+            Assert.Equal("C", Find<TextBox>(viewer, "txbName").Text);
+
+            editReload.PerformClick();
+            Find<TextBox>(viewer, "txbName").Text = "D";
+            Find<Control>(viewer, "txbShortDescription").Text = "short";
+            Find<Button>(viewer, "btnSave").PerformClick();
+            XClass c = (XClass)XInstanceManager.Instance.Nodes["class#N::C"];
+            Assert.Equal("D", c.Name);
+            Assert.Equal("short", c.ShortDescription);
+            Assert.Equal("D", FindNode(Tree.Nodes, "class#N::C").Text);
+            Assert.Equal(OpenMode.View, viewer.Mode);
+
+            ContextMenu("datamember#N::C::d", "Remove Selected");
+            Assert.Null(FindNode(Tree.Nodes, "datamember#N::C::d"));
+            Assert.False(XInstanceManager.Instance.Nodes.ContainsKey("datamember#N::C::d"));
+
+            AddNew(new[] { "Add New Objects", "Add New Data Member" }, "class#N::C", "e");
+            ContextMenu("class#N::C", "Remove Children");
+            Assert.Empty(FindNode(Tree.Nodes, "class#N::C").Nodes);
+            Assert.Equal(new[] { "class#N::C", "namespace#N" }, XInstanceManager.Instance.Nodes.Keys.OrderBy(k => k));
+        }
+    
+        [Fact]
+        public void RepositoryIsWrittenAndLoadedBack()
+        {
+            string file = Path.GetTempFileName();
+            AddSample();
+            main.SetAutoExport(file);
+            Menu("File", "Repository", "Save All").PerformClick();
+            Assert.Equal(4, File.ReadAllText(file).Split(new[] { "<object " }, StringSplitOptions.None).Length - 1);
+
+            ContextMenu("namespace#N", "Remove Selected");
+            Assert.Empty(Tree.Nodes);
+            Assert.True(main.InitializeFromFile(file));
+            Assert.Equal("f( void )", FindNode(Tree.Nodes, "function#N::C::f( void )").Text);
+            Assert.Equal(4, XInstanceManager.Instance.Nodes.Count);
+
+            Menu("File", "Repository", "Auto Save").PerformClick();
+            Assert.False(main.AutoSave);
+            Menu("File", "Repository", "Auto Save").PerformClick();
+            AddNew(new[] { "Add New Objects", "Add New Data Member" }, "class#N::C", "e");
+            main.Close();
+            Assert.Contains("datamember#N::C::e", File.ReadAllText(file));
+        }
+    
+        [Fact]
+        public void HashCopyAndFunctionQualifiedName()
+        {
+            AddSample();
+            string hash = null;
+            Dialogs(() => Menu("Documentation", "Hash").PerformClick(), f =>
+            {
+                ((HashForm)f).QualifiedName = "class#N::C";
+                Find<Button>(f, "btnCalculate").PerformClick();
+                hash = ((HashForm)f).Hash;
+                f.Close();
+            });
+            Assert.Equal(XInstanceManager.Instance.Nodes["class#N::C"].Hash, hash);
+
+            Tree.SelectedNode = FindNode(Tree.Nodes, "class#N::C");
+            Menu("Documentation", "Copy Item Hash").PerformClick();
+            Assert.Equal(hash, Clipboard.GetText());
+            Menu("Documentation", "Copy Item Qualified Name").PerformClick();
+            Assert.Equal("class#N::C", Clipboard.GetText());
+
+            string qualifiedName = null;
+            Dialogs(() => Menu("Documentation", "Calculate Function Qualified Name").PerformClick(), f =>
+            {
+                FunctionQNCalculationForm form = (FunctionQNCalculationForm)f;
+                form.OwnerName = "N::C";
+                form.FunctionName = "g";
+                form.Parameters = "int" + Environment.NewLine + "const char* = 0";
+                form.IsConstant = true;
+                Find<Button>(f, "btnCalculate").PerformClick();
+                qualifiedName = form.QualifiedName;
+                f.Close();
+            });
+            Assert.Equal("function#N::C::g( int, const char* = 0 ) const", qualifiedName);
+        }
+    }
+}
