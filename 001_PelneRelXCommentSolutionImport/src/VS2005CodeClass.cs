@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using PelneRel.XComment.Core;
-using Microsoft.VisualStudio.VCCodeModel;
+using VCCodeModelLibrary;
 using EnvDTE;
 
 namespace PelneRel.XComment.SolutionImport

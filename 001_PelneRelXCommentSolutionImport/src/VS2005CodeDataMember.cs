@@ -1,5 +1,5 @@
 using PelneRel.XComment.Core;
-using Microsoft.VisualStudio.VCCodeModel;
+using VCCodeModelLibrary;
 using EnvDTE;
 
 namespace PelneRel.XComment.SolutionImport
@@ -20,9 +20,9 @@ namespace PelneRel.XComment.SolutionImport
             this.attributes = 0;
 
             if (item.IsConstant)
-                this.attributes |= DataMemberAttributes.Constant;
+                this.attributes |= (int)DataMemberAttributes.Constant;
             if (item.IsShared)
-                this.attributes |= DataMemberAttributes.Static;
+                this.attributes |= (int)DataMemberAttributes.Static;
         }
         #endregion
 
@@ -47,9 +47,9 @@ namespace PelneRel.XComment.SolutionImport
             this.access = VSSolutionImporter.GetAccessModifier(item.Access);
             this.attributes = 0;
             if (item.IsConstant)
-                this.attributes |= DataMemberAttributes.Constant;
+                this.attributes |= (int)DataMemberAttributes.Constant;
             if (item.IsShared)
-                this.attributes |= DataMemberAttributes.Static;
+                this.attributes |= (int)DataMemberAttributes.Static;
         }
         #endregion
         #endregion

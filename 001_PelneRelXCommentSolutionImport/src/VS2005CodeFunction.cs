@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using PelneRel.XComment.Core;
-using Microsoft.VisualStudio.VCCodeModel;
+using VCCodeModelLibrary;
 
 namespace PelneRel.XComment.SolutionImport
 {
@@ -32,13 +32,13 @@ namespace PelneRel.XComment.SolutionImport
             this.attributes = 0;
 
             if (item.IsConstant)
-                this.attributes |= FunctionAttributes.Constant;
+                this.attributes |= (int)FunctionAttributes.Constant;
             if (item.IsVirtual)
-                this.attributes |= FunctionAttributes.Virtual;
+                this.attributes |= (int)FunctionAttributes.Virtual;
             if (item.IsTemplate)
-                this.attributes |= FunctionAttributes.Template;
+                this.attributes |= (int)FunctionAttributes.Template;
             if (item.IsShared)
-                this.attributes |= FunctionAttributes.Static;
+                this.attributes |= (int)FunctionAttributes.Static;
 
             // The return type is the declaration text before the first occurrence of the name. If
             // the name appears earlier, for example inside the return type, the cut happens there.
@@ -84,13 +84,13 @@ namespace PelneRel.XComment.SolutionImport
             this.attributes = 0;
 
             if (item.IsConstant)
-                this.attributes |= FunctionAttributes.Constant;
+                this.attributes |= (int)FunctionAttributes.Constant;
             if (item.IsVirtual)
-                this.attributes |= FunctionAttributes.Virtual;
+                this.attributes |= (int)FunctionAttributes.Virtual;
             if (item.IsTemplate)
-                this.attributes |= FunctionAttributes.Template;
+                this.attributes |= (int)FunctionAttributes.Template;
             if (item.IsShared)
-                this.attributes |= FunctionAttributes.Static;
+                this.attributes |= (int)FunctionAttributes.Static;
 
             this.returnParam = declerationText;
             if (returnParam.IndexOf(name) >= 0)

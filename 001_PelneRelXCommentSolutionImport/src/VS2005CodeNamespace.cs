@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using PelneRel.XComment.Core;
-using Microsoft.VisualStudio.VCCodeModel;
+using VCCodeModelLibrary;
 using EnvDTE;
 
 namespace PelneRel.XComment.SolutionImport
@@ -55,7 +55,7 @@ namespace PelneRel.XComment.SolutionImport
             {
                 string strRet = string.Empty;
                 if (this.master != null && 
-                    this.master.CodeObjectType == CodeObjectTypes.CodeNamespace)
+                    this.master.CodeObjectType == CodeObjectTypes.Namespace)
                     strRet = this.master.WholeName + "::";
                 strRet += this.name;
                 return strRet;

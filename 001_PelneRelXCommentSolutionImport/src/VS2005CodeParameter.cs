@@ -1,6 +1,6 @@
 using System;
 using PelneRel.XComment.Core;
-using Microsoft.VisualStudio.VCCodeModel;
+using VCCodeModelLibrary;
 using EnvDTE;
 
 namespace PelneRel.XComment.SolutionImport

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices.ComTypes;
 using EnvDTE;
-using Microsoft.VisualStudio.VCCodeModel;
+using VCCodeModelLibrary;
 using EnvDTE80;
 using PelneRel.XComment.Core;
 
@@ -91,7 +91,7 @@ namespace PelneRel.XComment.SolutionImport
         }
 
         /// <summary>
-        /// Finds the named project and walks it twice. Any failure sets the state to EndedAbruptly
+        /// Finds the named project and walks it twice. Any failure sets the state to Stopped
         /// instead of propagating, so callers must check parseState.
         /// </summary>
         protected override void ParseSolution(string projectName)
@@ -128,17 +128,17 @@ namespace PelneRel.XComment.SolutionImport
             catch (ParseCancelException)
             {
                 // Cancellation is silent: the state changes but no error is raised.
-                this.parseState = ParseStates.EndedAbruptly;
+                this.parseState = ParseStates.Stopped;
             }
             catch (ParseException pe)
             {
-                this.parseState = ParseStates.EndedAbruptly;
+                this.parseState = ParseStates.Stopped;
                 this.OnErrorInvoker(pe, pe.Message
                     + "\nLast Processed Item: " + this.lastProcessedItem);
             }
             catch (Exception e)
             {
-                this.parseState = ParseStates.EndedAbruptly;
+                this.parseState = ParseStates.Stopped;
                 this.OnErrorInvoker(e, e.Message);
             }
             finally
@@ -155,7 +155,7 @@ namespace PelneRel.XComment.SolutionImport
         /// </summary>
         protected void ParseProject(Project proj, bool justCount)
         {
-            if (this.parseState != ParseStates.Parsing)
+            if (this.parseState != ParseStates.Ongoing)
                 throw new ParseCancelException();
 
             // GetProjects only listed projects whose code model is a VCCodeModel. Any other
@@ -175,13 +175,13 @@ namespace PelneRel.XComment.SolutionImport
         /// </summary>
         protected void ParseNamespace(VCCodeNamespace vcNamespace, bool justCount)
         {
-            if (this.parseState != ParseStates.Parsing)
+            if (this.parseState != ParseStates.Ongoing)
                 throw new ParseCancelException();
 
             if (vcNamespace == null)
                 return;
             // Counted on both passes; justCount tells the progress handler which pass is running.
-            this.SetProgressBarValueInvoker(ProgressValueTypes.TotalObject, 1, justCount);
+            this.SetProgressBarValueInvoker(ProgressValueTypes.Increment, 1, justCount);
 
             this.lastProcessedItem = vcNamespace.FullName;
             if (!justCount)
@@ -196,12 +196,12 @@ namespace PelneRel.XComment.SolutionImport
                         "couldnot be found!"));
 
                 SortedDictionary<string, CodeNamespace> namespaces = null;
-                if (master.CodeObjectType == CodeObjectTypes.CodeProject)
+                if (master.CodeObjectType == CodeObjectTypes.Project)
                 {
                     VS2005CodeProject project = master as VS2005CodeProject;
                     namespaces = project.Namespaces;
                 }
-                else if (master.CodeObjectType == CodeObjectTypes.CodeNamespace)
+                else if (master.CodeObjectType == CodeObjectTypes.Namespace)
                 {
                     VS2005CodeNamespace ns = master as VS2005CodeNamespace;
                     namespaces = ns.Namespaces;
@@ -239,12 +239,12 @@ namespace PelneRel.XComment.SolutionImport
         /// </summary>
         protected void ParseClass(VCCodeClass vcClass, bool justCount)
         {
-            if (this.parseState != ParseStates.Parsing)
+            if (this.parseState != ParseStates.Ongoing)
                 throw new ParseCancelException();
 
             if (vcClass == null)
                 return;
-            this.SetProgressBarValueInvoker(ProgressValueTypes.TotalObject, 1, justCount);
+            this.SetProgressBarValueInvoker(ProgressValueTypes.Increment, 1, justCount);
 
             this.lastProcessedItem = vcClass.FullName;
             if (!justCount)
@@ -257,12 +257,12 @@ namespace PelneRel.XComment.SolutionImport
                         "couldnot be found!"));
 
                 SortedDictionary<string, CodeClass> classes = null;
-                if (master.CodeObjectType == CodeObjectTypes.CodeNamespace)
+                if (master.CodeObjectType == CodeObjectTypes.Namespace)
                 {
                     VS2005CodeNamespace ns = master as VS2005CodeNamespace;
                     classes = ns.Classes;
                 }
-                else if (master.CodeObjectType == CodeObjectTypes.CodeClass)
+                else if (master.CodeObjectType == CodeObjectTypes.Class)
                 {
                     VS2005CodeClass mc = master as VS2005CodeClass;
                     classes = mc.Classes;
@@ -305,12 +305,12 @@ namespace PelneRel.XComment.SolutionImport
         /// </summary>
         protected void ParseDataMember(VCCodeVariable vcVariable, bool justCount)
         {
-            if (this.parseState != ParseStates.Parsing)
+            if (this.parseState != ParseStates.Ongoing)
                 throw new ParseCancelException();
 
             if (vcVariable == null)
                 return;
-            this.SetProgressBarValueInvoker(ProgressValueTypes.TotalObject, 1, justCount);
+            this.SetProgressBarValueInvoker(ProgressValueTypes.Increment, 1, justCount);
 
             this.lastProcessedItem = vcVariable.FullName;
             if (!justCount)
@@ -323,7 +323,7 @@ namespace PelneRel.XComment.SolutionImport
 
                 string key = EnumerationConverter.GetPrefixName(ObjectType.DataMember) + fullname;
                 SortedDictionary<string, CodeDataMember> dms = null;
-                if (master.CodeObjectType == CodeObjectTypes.CodeClass)
+                if (master.CodeObjectType == CodeObjectTypes.Class)
                 {
                     VS2005CodeClass cs = master as VS2005CodeClass;
                     dms = cs.DataMembers;
@@ -348,12 +348,12 @@ namespace PelneRel.XComment.SolutionImport
         /// </summary>
         protected void ParseFunction(VCCodeFunction vcFunction, bool justCount)
         {
-            if (this.parseState != ParseStates.Parsing)
+            if (this.parseState != ParseStates.Ongoing)
                 throw new ParseCancelException();
 
             if (vcFunction == null)
                 return;
-            this.SetProgressBarValueInvoker(ProgressValueTypes.TotalObject, 1, justCount);
+            this.SetProgressBarValueInvoker(ProgressValueTypes.Increment, 1, justCount);
 
             this.lastProcessedItem = vcFunction.FullName;
             if (!justCount)
@@ -369,7 +369,7 @@ namespace PelneRel.XComment.SolutionImport
                 string key = EnumerationConverter.GetPrefixName(ObjectType.Function) + master.WholeName + "::"
                     + VS2005CodeFunction.GenerateFunctionWholeName(vcFunction);
                 SortedDictionary<string, CodeFunction> functions = null;
-                if (master.CodeObjectType == CodeObjectTypes.CodeClass)
+                if (master.CodeObjectType == CodeObjectTypes.Class)
                 {
                     VS2005CodeClass cs = master as VS2005CodeClass;
                     functions = cs.Functions;

@@ -15,7 +15,7 @@ namespace VCCodeModelLibrary
     /// </summary>
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable), Guid("191DD021-5F78-4227-B54C-AB6C3619CABC")]
-    public interface VCCodeClass
+    public partial interface VCCodeClass
     {
         // Properties
         [DispId(1)]

@@ -56,7 +56,7 @@ namespace PelneRel.XComment.SolutionImport
 
 		public override VSVersions SupportedVSVersion
 		{
-			get { return VSVersions.Vs2003; }
+			get { return VSVersions.VS2003; }
 		}
 		#endregion
 
@@ -161,16 +161,16 @@ namespace PelneRel.XComment.SolutionImport
 			}
 			catch (ParseCancelException)
 			{
-				parseState = ParseStates.Canceled;
+				parseState = ParseStates.Stopped;
 			}
 			catch (ParseException pe)
 			{
-				parseState = ParseStates.Canceled;
+				parseState = ParseStates.Stopped;
 				OnErrorInvoker(pe, pe.Message + "\nLast Processed Item: " + lastProcessedItem);
 			}
 			catch (Exception e)
 			{
-				parseState = ParseStates.Canceled;
+				parseState = ParseStates.Stopped;
 				OnErrorInvoker(e, e.Message);
 			}
 			finally
@@ -186,7 +186,7 @@ namespace PelneRel.XComment.SolutionImport
 		{
 			// Every parse method checks the state on entry. A cancel raised elsewhere then unwinds
 			// the whole recursive walk through ParseCancelException.
-			if (parseState != ParseStates.Parsing)
+			if (parseState != ParseStates.Ongoing)
 				throw new ParseCancelException();
 
 			CodeModel codeModel = proj.CodeModel;
@@ -207,14 +207,14 @@ namespace PelneRel.XComment.SolutionImport
 		/// </summary>
 		protected void ParseNamespace(VCCodeNamespace vcNamespace, bool justCount)
 		{
-			if (parseState != ParseStates.Parsing)
+			if (parseState != ParseStates.Ongoing)
 				throw new ParseCancelException();
 
 			if (vcNamespace == null)
 				return;
 			// Progress is counted once per item in both passes. The justCount flag lets the callee
 			// tell the counting pass from the parse pass.
-			SetProgressBarValueInvoker(ProgressValueTypes.Add, 1, justCount);
+			SetProgressBarValueInvoker(ProgressValueTypes.Increment, 1, justCount);
 
 			// This is set before any work, so error reports name the item that was being
 			// processed.
@@ -281,12 +281,12 @@ namespace PelneRel.XComment.SolutionImport
 		/// </summary>
 		protected void ParseClass(VCCodeClass vcClass, bool justCount)
 		{
-			if (parseState != ParseStates.Parsing)
+			if (parseState != ParseStates.Ongoing)
 				throw new ParseCancelException();
 
 			if (vcClass == null)
 				return;
-			SetProgressBarValueInvoker(ProgressValueTypes.Add, 1, justCount);
+			SetProgressBarValueInvoker(ProgressValueTypes.Increment, 1, justCount);
 
 			lastProcessedItem = vcClass.FullName;
 			if (!justCount)
@@ -360,12 +360,12 @@ namespace PelneRel.XComment.SolutionImport
 		/// </summary>
 		protected void ParseDataMember(VCCodeVariable vcVariable, bool justCount)
 		{
-			if (parseState != ParseStates.Parsing)
+			if (parseState != ParseStates.Ongoing)
 				throw new ParseCancelException();
 
 			if (vcVariable == null)
 				return;
-			SetProgressBarValueInvoker(ProgressValueTypes.Add, 1, justCount);
+			SetProgressBarValueInvoker(ProgressValueTypes.Increment, 1, justCount);
 
 			lastProcessedItem = vcVariable.FullName;
 			if (!justCount)
@@ -379,7 +379,7 @@ namespace PelneRel.XComment.SolutionImport
 					throw new ParseException(lastProcessedItem, new Exception("Item master is null or couldnot be found!"));
 				}
 				// then construct hash item
-				string hashItem = EnumerationConverter.GetPrefixName(ObjectType.Variable) + fullname;
+				string hashItem = EnumerationConverter.GetPrefixName(ObjectType.DataMember) + fullname;
 				SortedDictionary<string, CodeDataMember> dataMembersScope = null;
 
 				if (master.CodeObjectType == CodeObjectTypes.Class)
@@ -414,12 +414,12 @@ namespace PelneRel.XComment.SolutionImport
 		/// </summary>
 		protected void ParseFunction(VCCodeFunction vcFunction, bool justCount)
 		{
-			if (parseState != ParseStates.Parsing)
+			if (parseState != ParseStates.Ongoing)
 				throw new ParseCancelException();
 
 			if (vcFunction == null)
 				return;
-			SetProgressBarValueInvoker(ProgressValueTypes.Add, 1, justCount);
+			SetProgressBarValueInvoker(ProgressValueTypes.Increment, 1, justCount);
 
 			lastProcessedItem = vcFunction.FullName;
 			if (!justCount)

@@ -53,4 +53,9 @@ namespace VCCodeModelLibrary
         bool IsConstant { get; }
         bool IsShared { get; }
     }
+
+    public partial interface VCCodeClass
+    {
+        CodeElements TemplateParameters { get; }
+    }
 }
