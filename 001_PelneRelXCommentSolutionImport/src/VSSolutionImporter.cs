@@ -66,11 +66,9 @@ namespace PelneRel.XComment.SolutionImport
         /// </summary>
         protected override void CreateNewVSInstance()
         {
-            // If the ProgID is not registered this returns null, and CreateInstance below then
-            // throws.
-            System.Type typeFromProgID = System.Type.GetTypeFromProgID("VisualStudio.DTE.8.0");
+            // CreateObject starts the server registered for the ProgID and throws if there is none.
             object activatedInstance = new object();
-            activatedInstance = System.Activator.CreateInstance(typeFromProgID);
+            activatedInstance = Microsoft.VisualBasic.Interaction.CreateObject("VisualStudio.DTE.8.0");
             this.application = (DTE2)activatedInstance;
         }
 

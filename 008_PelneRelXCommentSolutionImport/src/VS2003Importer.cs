@@ -101,9 +101,8 @@ namespace PelneRel.XComment.SolutionImport
 		protected override void CreateNewVSInstance()
 		{
 			// This ProgID selects the 2003 development environment. Its absence on the machine
-			// surfaces as a failure when Type or Activator is used here.
-			Type t = Type.GetTypeFromProgID("VisualStudio.DTE.7.1");
-			object obj = Activator.CreateInstance(t);
+			// surfaces as a failure of CreateObject here.
+			object obj = Microsoft.VisualBasic.Interaction.CreateObject("VisualStudio.DTE.7.1");
 			this.application = (DTE)obj;
 		}
 
