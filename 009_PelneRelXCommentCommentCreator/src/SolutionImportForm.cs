@@ -1088,10 +1088,9 @@ namespace PelneRel.XComment.CommentCreator
                 {
                     // relative path
                     string initPath = Assembly.GetExecutingAssembly().Location;
-                    // This keeps everything up to and including the last backslash, which is the
-                    // folder of the executable.
-                    initPath = initPath.Substring(0, initPath.LastIndexOf("\\") + 1);
-                    vsSolutionParserLocation = initPath + vsSolutionParserLocation;
+                    // This keeps the folder of the executable.
+                    initPath = Path.GetDirectoryName(initPath);
+                    vsSolutionParserLocation = Path.Combine(initPath, vsSolutionParserLocation);
                 }
 
                 // load assembly
@@ -1178,7 +1177,9 @@ namespace PelneRel.XComment.CommentCreator
                     return;
                 }
 
-                string wholeName = function.WholeName;
+                // The base class functions are matched by signature (name and parameters), which
+                // the importers keep in FullName; WholeName also holds the class names.
+                string wholeName = function.FullName;
 
                 // find and set overriden function of the objects
                 IXBasicInfo info = mainClass.FindVirtualOverridenFunction(wholeName, false);

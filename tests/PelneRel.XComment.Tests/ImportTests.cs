@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using PelneRel.XComment.CommentCreator;
 using PelneRel.XComment.Core;
 using PelneRel.XComment.SolutionImport;
 using Xunit;
@@ -53,6 +55,146 @@ namespace PelneRel.XComment.Tests
                 Assert.True(counted > 0);
                 Assert.Equal(counted, parsed);
                 return importer.ParsedProject;
+            }
+        }
+
+        /// <summary>
+        /// Clicks the form's solution button; the file dialog is answered with the solution and each
+        /// message box is closed. Returns the message box captions.
+        /// </summary>
+        private static string SelectSolution(SolutionImportForm form, string solution)
+        {
+            string captions = "";
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    List<Control> controls = AllControls(f).ToList();
+                    ComboBox fileName = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (fileName != null)
+                    {
+                        fileName.Text = solution;
+                        controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                    }
+                    else
+                    {
+                        captions += f.Text + ";";
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            typeof(SolutionImportForm).GetMethod("btnSelectSolution_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { null, EventArgs.Empty });
+            timer.Stop();
+            return captions;
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in AllControls(c))
+                    yield return child;
+            }
+        }
+
+        /// <summary>
+        /// Lets the form work until the condition holds; a timer closes the message boxes it shows.
+        /// </summary>
+        private static void WaitFor(Func<bool> done)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    f.Close();
+            };
+            timer.Start();
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            timer.Stop();
+            Assert.True(done());
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        private static void CheckAll(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                node.Checked = true;
+                CheckAll(node.Nodes);
+            }
+        }
+
+        /// <summary>
+        /// File › Import Solution: pick a format 8 solution, its C++ project, Parse Project, check the
+        /// items and Import; the classes, bases, functions and data members reach the repository.
+        /// </summary>
+        [Fact]
+        public void FormImportsTheSolutionIntoTheRepository()
+        {
+            XInstanceManager.Instance.Initialize();
+            SolutionImportForm form = new SolutionImportForm();
+            form.Show();
+            try
+            {
+                Assert.Equal("", SelectSolution(form, Path.Combine(Folder, "data", "Shapes8.sln")));
+                ComboBox projects = Find<ComboBox>(form, "cmbProjects");
+                Assert.Equal(new[] { "Shapes" }, projects.Items.Cast<string>());
+                projects.SelectedIndex = 0;
+                TreeView tree = Find<TreeView>(form, "tvObjects");
+                Find<Button>(form, "btnParseProject").PerformClick();
+                WaitFor(() => tree.Nodes.Count > 0 && tree.Enabled);
+                Assert.Equal("20 / 20", Find<Label>(form, "lbProgress").Text);
+                CheckAll(tree.Nodes);
+                Find<Button>(form, "btnImportProject").PerformClick();
+                WaitFor(() => form.IsDisposed || !form.Visible);
+
+                Dictionary<string, IXBasicInfo> items = XInstanceManager.Instance.Nodes;
+                Assert.Contains("namespace#Geo::Detail", items.Keys);
+                Assert.Contains("datamember#Geo::Detail::Point::y", items.Keys);
+                XClass circle = (XClass)items["class#Geo::Circle"];
+                Assert.Equal("class#Geo::Shape", circle.BaseClasses[0].Link);
+                XFunction area = (XFunction)items["function#Geo::Circle::Area( void ) const"];
+                Assert.Equal("function#Geo::Shape::Area( void ) const", area.OverridenFunction);
+                Assert.Equal("virtual double", area.ReturnParameter.Type);
+                XFunction move = (XFunction)items["function#Geo::Shape::Move( int, int = 0 )"];
+                Assert.Equal("dy", move.Parameters[1].Name);
+                Assert.Equal("0", move.Parameters[1].DefaultValue);
+            }
+            finally
+            {
+                form.Dispose();
+                XInstanceManager.Instance.Initialize();
+            }
+        }
+
+        /// <summary>
+        /// A solution whose format version has no importer in the configuration is refused.
+        /// </summary>
+        [Fact]
+        public void FormRefusesASolutionFormatWithNoImporter()
+        {
+            string solution = Path.Combine(Path.GetTempPath(), "Format12.sln");
+            File.WriteAllText(solution, File.ReadAllText(Path.Combine(Folder, "data", "Shapes9.sln")).Replace("Format Version 9.00", "Format Version 12.00"));
+            using (SolutionImportForm form = new SolutionImportForm())
+            {
+                form.Show();
+                Assert.Equal("Error!;", SelectSolution(form, solution));
+                Assert.Empty(Find<ComboBox>(form, "cmbProjects").Items);
             }
         }
 
