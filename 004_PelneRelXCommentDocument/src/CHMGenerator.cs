@@ -23,9 +23,9 @@ namespace PelneRel.XComment.Document
             this.title = title;
 
             // Paths below are built by plain concatenation, so the workspace path must end in a
-            // backslash; with "C:\work", the project file becomes "C:\work\project.hhp" rather
+            // separator; with "C:\work", the project file becomes "C:\work\project.hhp" rather
             // than "C:\workproject.hhp".
-            if (!this.workspacePath.EndsWith("\\")) this.workspacePath += "\\";
+            if (!this.workspacePath.EndsWith(Path.DirectorySeparatorChar.ToString())) this.workspacePath += Path.DirectorySeparatorChar;
         }
 
         public string WorkspacePath
@@ -293,10 +293,10 @@ namespace PelneRel.XComment.Document
         {
             string newPath = targetCHMFile;
 
-            // Keeps everything up to and including the last backslash; with no backslash,
+            // Keeps everything up to and including the last separator; with no separator,
             // LastIndexOf gives -1 and the result is an empty string, so the files go to the
             // current directory.
-            newPath = newPath.Substring(0, newPath.LastIndexOf("\\") + 1);
+            newPath = newPath.Substring(0, newPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
             File.Copy(workspacePath + "project.hhp", newPath + "project.hhp");
             File.Copy(workspacePath + "toc.hhc", newPath + "toc.hhc");

@@ -284,11 +284,11 @@ namespace PelneRel.XComment.Document
                             this.docGenState, "HTML content generation started!", false);
                     }
                     
-                    // A backslash is added because file names are appended directly below.
+                    // A separator is added because file names are appended directly below.
                     string targetFolder = this.targetHTMLFolder;
-                    if (!targetFolder.EndsWith(@"\"))
+                    if (!targetFolder.EndsWith(Path.DirectorySeparatorChar.ToString()))
                     {
-                        targetFolder += @"\";
+                        targetFolder += Path.DirectorySeparatorChar;
                     }
 
                     // first generate index
@@ -331,7 +331,7 @@ namespace PelneRel.XComment.Document
                     {
                         File.Copy(
                             fileName, 
-                            targetFolder + fileName.Substring(fileName.LastIndexOf(@"\") + 1), 
+                            targetFolder + Path.GetFileName(fileName), 
                             true);
                     }
 
@@ -472,11 +472,11 @@ namespace PelneRel.XComment.Document
 
                 // first delete the target folder and recreate it and copy the necessary documentation files into folder
                 target = targetFolder;
-                // target gains a trailing backslash for joining file names, while the existence
+                // target gains a trailing separator for joining file names, while the existence
                 // check and delete below use the folder as given.
-                if (!target.EndsWith(@"\"))
+                if (!target.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 {
-                    target += @"\";
+                    target += Path.DirectorySeparatorChar;
                 }
 
                 // The whole folder is deleted recursively, so anything else in it is lost. This
