@@ -623,7 +623,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
         }
 
         /// <summary>
-        /// Only classes flagged with Attributes.Template can be specialized. The cast to XClass
+        /// Only classes flagged with ClassAttributes.Template can be specialized. The cast to XClass
         /// assumes that any node reaching this point holds a class.
         /// </summary>
         private void SpecializeTemplateClass(TreeNode tnode)
@@ -632,7 +632,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             if (tnode.Tag == null || !(tnode.Tag is IXBasicInfo)) return;
             MainForm mainForm = this.mdiParent as MainForm;
             XClass tclass = tnode.Tag as XClass;
-            if ((tclass.Attributes & Attributes.Template) != Attributes.Template)
+            if ((tclass.Attributes & ClassAttributes.Template) != ClassAttributes.Template)
             {
                 return;
             }
@@ -709,10 +709,11 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             if (tnode == null) return;
             if (tnode.Tag == null || (tnode.Tag != null && !(tnode.Tag is IXBasicInfo))) return;
 
-            // This walks tnode.Nodes while removal can happen through the watcher callback. If the
-            // manager notifies at once and nodes are removed during the loop, the collection
-            // changes under the enumeration.
-            foreach (TreeNode node in tnode.Nodes)
+            // The manager removes each child's tree node through the watcher callback at once, so
+            // the nodes are copied out before the loop.
+            TreeNode[] nodes = new TreeNode[tnode.Nodes.Count];
+            tnode.Nodes.CopyTo(nodes, 0);
+            foreach (TreeNode node in nodes)
             {
                 this.RemoveSelected(node);
             }
