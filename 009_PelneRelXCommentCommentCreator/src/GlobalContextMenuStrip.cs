@@ -259,8 +259,10 @@ namespace PelneRel.XComment.CommentCreator
             get
             {
                 // Evaluated anew on every read. A zero handle means the calling thread has no
-                // focused window.
-                IntPtr ptr = GetFocus();
+                // focused window. Mono has no user32; its own windowing layer answers the same call.
+                IntPtr ptr;
+                try { ptr = GetFocus(); }
+                catch (TypeLoadException) { ptr = (IntPtr)typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("GetFocus", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(null, null); }
                 if (ptr == IntPtr.Zero)
                 {
                     return null;

@@ -388,29 +388,26 @@ namespace PelneRel.XComment.CommentCreator
             {
                 //Set workspace directory to application startup path
                 this.workspacePath = Application.StartupPath;
-                //Check end char for backslash
-                if (!workspacePath.EndsWith("\\")) 
-                    workspacePath += "\\";
+                //Check end char for separator
+                if (!workspacePath.EndsWith(Path.DirectorySeparatorChar.ToString())) 
+                    workspacePath += Path.DirectorySeparatorChar;
                 //Add 'WS' directory for being work space directory
                 workspacePath += "WS";
             }
             else
             {
-                // A path with no colon counts as relative to the executable folder. For example,
-                // "Docs\WS" becomes StartupPath + "\Docs\WS", while "D:\WS" is used as given.
-                if (workspacePath.IndexOf(":") < 0)//path is given realtive to .exe path
+                // A path that is not rooted counts as relative to the executable folder. For
+                // example, "Docs\WS" becomes StartupPath + "\Docs\WS", while "D:\WS" is used as given.
+                if (!Path.IsPathRooted(workspacePath))//path is given realtive to .exe path
                 {
-                    if (Application.StartupPath.EndsWith("\\"))//execution path ends with '\'
-                        workspacePath = Application.StartupPath + workspacePath;
-                    else
-                        workspacePath = Application.StartupPath + "\\" + workspacePath;
+                    workspacePath = Path.Combine(Application.StartupPath, workspacePath);
                 }
             }
 
             // Later code builds paths by joining text onto the workspace path, so it must end in a
-            // backslash. Both branches above can leave it without one.
-            if (!workspacePath.EndsWith("\\")) //If last char is not a '\' add one for concanigation
-                workspacePath += "\\";
+            // separator. Both branches above can leave it without one.
+            if (!workspacePath.EndsWith(Path.DirectorySeparatorChar.ToString())) //If last char is not a separator add one for concanigation
+                workspacePath += Path.DirectorySeparatorChar;
 
             //Create the workspace directory
             try
@@ -512,12 +509,10 @@ namespace PelneRel.XComment.CommentCreator
             {
                 string CHMTOCFile = string.Empty;
 
-                // The name argument is the CHM output path when a CHM is requested and the title
-                // box text only in HTML-only mode. The CHM path is empty unless a CHM is
+                // The name argument is the CHM title box text. The CHM path is empty unless a CHM is
                 // requested, and the HTML folder is empty unless HTML output is requested.
                 this.docGenerator = new DocumentGenerator(this.workspacePath,
-                    this.rdbCreateCHM.Checked ||this.rdbCreateCHMHTML.Checked? 
-                        this.txbOutputCHMFile.Text:this.txbCHMTitle.Text,
+                    this.txbCHMTitle.Text,
                     this.rdbCreateCHM.Checked ||this.rdbCreateCHMHTML.Checked? this.txbOutputCHMFile.Text : string.Empty,
                     this.rdbCreateHTML.Checked || this.rdbCreateCHMHTML.Checked? this.txbTargetFolder.Text : string.Empty,
                     this.txbHHCPath.Text);
@@ -527,21 +522,21 @@ namespace PelneRel.XComment.CommentCreator
                     if (this.chbCHMSaveTOCProjFiles.Checked)
                     {
                         CHMTOCFile = this.txbOutputCHMFile.Text;
-                        // This keeps everything up to and including the last backslash, so
-                        // "C:\Docs\help.chm" becomes "C:\Docs\". With no backslash, LastIndexOf
+                        // This keeps everything up to and including the last separator, so
+                        // "C:\Docs\help.chm" becomes "C:\Docs\". With no separator, LastIndexOf
                         // gives -1, the substring is empty, and the next step makes it "\".
-                        CHMTOCFile = CHMTOCFile.Substring(0, CHMTOCFile.LastIndexOf("\\") + 1);
-                        if (!CHMTOCFile.EndsWith("\\"))
-                            CHMTOCFile += "\\";
+                        CHMTOCFile = CHMTOCFile.Substring(0, CHMTOCFile.LastIndexOf(Path.DirectorySeparatorChar) + 1);
+                        if (!CHMTOCFile.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                            CHMTOCFile += Path.DirectorySeparatorChar;
                     }
                 }
 
                 
-				// A trailing backslash is added so the generator can append file names. An empty
+				// A trailing separator is added so the generator can append file names. An empty
 				// folder becomes "\".
 				string _TargetFolder = this.txbTargetFolder.Text;
-				if(!_TargetFolder.EndsWith("\\"))
-					_TargetFolder += "\\";
+				if(!_TargetFolder.EndsWith(Path.DirectorySeparatorChar.ToString()))
+					_TargetFolder += Path.DirectorySeparatorChar;
 
                 //Assign handlers
                 this.docGenerator.OnDocumentGenerateProgressChange += 

@@ -217,11 +217,11 @@ namespace PelneRel.XComment.CommentCreator
 
             rtbXSLSheet.ColorizeEnabled = false;
 
-            // A trailing backslash is added because later paths are built by plain concatenation.
+            // A trailing separator is added because later paths are built by plain concatenation.
             tempFolder = Path.GetTempPath();
-            if (!tempFolder.EndsWith("\\"))
+            if (!tempFolder.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
-                tempFolder += "\\";
+                tempFolder += Path.DirectorySeparatorChar;
             }
             try
             {
@@ -232,7 +232,7 @@ namespace PelneRel.XComment.CommentCreator
                 {
                     g = Guid.NewGuid();
                 } while (Directory.Exists(tempFolder + g.ToString()));
-                tempFolder = tempFolder + g.ToString() + "\\";
+                tempFolder = tempFolder + g.ToString() + Path.DirectorySeparatorChar;
                 Directory.CreateDirectory(tempFolder);
                 HelpResources.HelpResources.ExtractResources(tempFolder);
             }
@@ -280,8 +280,9 @@ namespace PelneRel.XComment.CommentCreator
                 wbPreview.AllowNavigation = true;
                 wbPreview.Navigate(uri);
                 // Pumps messages until the page loads. This keeps the UI alive but allows other
-                // events to run re-entrantly meanwhile.
-                while (wbPreview.ReadyState != WebBrowserReadyState.Complete)
+                // events to run re-entrantly meanwhile. A browser without an engine (Mono) stays
+                // Uninitialized and loads nothing; the page written is the result.
+                while (wbPreview.ReadyState != WebBrowserReadyState.Complete && wbPreview.ReadyState != WebBrowserReadyState.Uninitialized)
                 {
                     Application.DoEvents();
                 }

@@ -1,9 +1,14 @@
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Windows.Forms;
+using PelneRel.XComment.CommentCreator;
+using PelneRel.XComment.CommentCreator.Specialized;
 using PelneRel.XComment.Core;
 using PelneRel.XComment.Document;
 using Xunit;
@@ -26,6 +31,9 @@ namespace PelneRel.XComment.Tests
         public HelpPagesTests()
         {
             Clear();
+            // A fresh editor menu, watching this repository from its first item (the program makes it once).
+            typeof(GlobalContextMenuStrip).GetField("singleton", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Assert.NotNull(GlobalContextMenuStrip.Instance);
             n = Add(XNamespace.Create(), "namespace#N", "N");
             n.LongDescription = "Holds $class#N::C$the class$ and [!b]more[/b!].";
             Add(XNamespace.Create(), "namespace#N::M", "M");
@@ -91,6 +99,27 @@ namespace PelneRel.XComment.Tests
             generator.GenerateDocuments(xsl, chmProjectNTOCPath, true, target);
             Assert.True(done.WaitOne(60000), "no end of generation");
             Assert.True(state == DocumentGenerationStates.Completed, message);
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        private static string Field(object o, string name)
+        {
+            return (string)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static ToolStripMenuItem MenuItem(ToolStripItemCollection items, params string[] path)
+        {
+            ToolStripMenuItem item = null;
+            foreach (string text in path)
+            {
+                item = items.OfType<ToolStripMenuItem>().First(i => i.Text == text);
+                items = item.DropDownItems;
+            }
+            return item;
         }
 
         private static void AssertLinksResolve(string folder)
@@ -208,6 +237,54 @@ namespace PelneRel.XComment.Tests
             string chm = dir + "help.chm";
             Assert.False(new CHMGenerator("Help", dir + "missing" + Path.DirectorySeparatorChar + "hhc.exe", dir, chm).CreateCHMFile());
             Assert.False(File.Exists(chm));
+        }
+
+        [Fact]
+        public void PreviewFormShowsItemXmlAndSheetsAndWritesThePreviewPage()
+        {
+            using (XSLTransformPreviewForm form = new XSLTransformPreviewForm())
+            {
+                form.Show();
+                form.SelectedItem = c;
+                Assert.Contains("<qualifiedName>class#N::C</qualifiedName>", Find<RichTextBox>(form, "rtbObjectXML").Text);
+                Find<ComboBox>(form, "cmbXSLStyleSheetSource").SelectedIndex = 1;
+                Assert.Equal(Res.XSL_NoWhitespace, Find<RichTextBox>(form, "rtbXSLSheet").Text);
+                Find<ComboBox>(form, "cmbXSLStyleSheetSource").SelectedIndex = 0;
+                Assert.Equal(Res.XSL.TrimEnd(), Find<RichTextBox>(form, "rtbXSLSheet").Text.TrimEnd());
+
+                Find<TabControl>(form, "tcEditors").SelectedIndex = 2;
+                string temp = Field(form, "tempFolder");
+                Assert.Contains("<h1>C</h1>", File.ReadAllText(temp + c.Hash + ".html"));
+                Assert.True(File.Exists(Path.Combine(temp, "css", "default.css")));
+            }
+        }
+
+        [Fact]
+        public void EditorMenuAddsTagsAndLinksAndPreviewConvertsThem()
+        {
+            using (Form host = new Form())
+            {
+                XTextEditor editor = new XTextEditor();
+                host.Controls.Add(editor);
+                host.Show();
+                editor.ReadOnly = false;
+                RichTextBox text = Find<RichTextBox>(editor, "rtbText");
+                text.Text = "see now";
+                text.Focus();
+                text.Select(4, 3);
+                text.ContextMenuStrip.Show(text, Point.Empty);
+                MenuItem(text.ContextMenuStrip.Items, "Add HTML Tag", "Bold").PerformClick();
+                Assert.Equal("see [!b]now[/b!]", text.Text);
+                text.Select(0, 0);
+                text.ContextMenuStrip.Show(text, Point.Empty);
+                MenuItem(text.ContextMenuStrip.Items, "Add Object Link", "N", "C").PerformClick();
+                Assert.Equal("$class#N::C$C$see [!b]now[/b!]", text.Text);
+
+                Find<RadioButton>(editor, "btnPreview").Checked = true;
+                string page = File.ReadAllText(Field(editor, "tempWebFile"));
+                Assert.Contains("<a href=\"" + c.Hash + ".html\" >C</a>see <b>now</b>", page);
+                Assert.Contains("href=\"" + Path.GetFileName(Field(editor, "tempCssFile")) + "\"", page);
+            }
         }
     }
 }

@@ -278,7 +278,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             // Only the file name of the stylesheet is passed, because both temp files sit in the
             // same folder and the page refers to it relatively. {0} is the stylesheet and {1} is
             // the body.
-            previewText = String.Format( previewText, this.tempCssFile.Substring( this.tempCssFile.LastIndexOf( "\\" ) + 1 ), this.preFormatted ? "<pre>" + text + "</pre>" : text );
+            previewText = String.Format( previewText, Path.GetFileName( this.tempCssFile ), this.preFormatted ? "<pre>" + text + "</pre>" : text );
 
             File.WriteAllText( this.tempWebFile, previewText );
             File.WriteAllText( this.tempCssFile, HelpResources.HelpResources.CSS );
@@ -289,8 +289,9 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             this.webPreview.Navigate( webUri );
 
             // Navigation is asynchronous. Messages are pumped here until the page reports
-            // Complete, so the refresh below acts on the loaded document.
-            while ( this.webPreview.ReadyState != WebBrowserReadyState.Complete )
+            // Complete, so the refresh below acts on the loaded document. A browser without an
+            // engine (Mono) stays Uninitialized and loads nothing; the page written is the result.
+            while ( this.webPreview.ReadyState != WebBrowserReadyState.Complete && this.webPreview.ReadyState != WebBrowserReadyState.Uninitialized )
             {
                 Application.DoEvents();
             }

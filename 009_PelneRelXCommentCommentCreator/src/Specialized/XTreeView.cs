@@ -374,9 +374,9 @@ namespace PelneRel.XComment.CommentCreator.Specialized
                 if (folderBrowser.ShowDialog(this) == DialogResult.OK)
                 {
                     writingFolder = folderBrowser.SelectedPath;
-                    // Adds a trailing backslash so that file names can be joined straight onto the
+                    // Adds a trailing separator so that file names can be joined straight onto the
                     // chosen folder. A folder passed in by the caller is used exactly as given.
-                    if (!writingFolder.EndsWith("\\")) writingFolder += "\\";
+                    if (!writingFolder.EndsWith(Path.DirectorySeparatorChar.ToString())) writingFolder += Path.DirectorySeparatorChar;
                 }
                 else
                 {
