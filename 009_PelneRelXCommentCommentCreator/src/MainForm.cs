@@ -97,6 +97,8 @@ namespace PelneRel.XComment.CommentCreator
 						// The form registers itself so the instance manager reports removals and
 						// renames, which close the matching open viewers.
 						PelneRel.XComment.Core.XInstanceManager.Instance.RegisterWatcher(this);
+						// The editors' shared menu is made now, so its object links follow every item added or loaded.
+						GlobalContextMenuStrip editorMenu = GlobalContextMenuStrip.Instance;
 
 						previewForm = new XSLTransformPreviewForm();
 						// The preview form is an MDI child and is created once, so PreviewXSL only
