@@ -43,10 +43,11 @@ namespace PelneRel.XComment.CommentCreator
             this.txbNewQualifiedName.Location = new Point(168, 40);
             this.txbNewQualifiedName.Size = new Size(400, 20);
             this.btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.btnOK.Name = "btnOK";
             this.btnOK.Location = new Point(402, 72);
             this.btnOK.Size = new Size(80, 24);
             this.btnOK.Text = "&OK";
-            this.btnOK.Click += new EventHandler(btnOK_Click);
+            this.btnOK.DialogResult = DialogResult.OK;
             this.btnCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.btnCancel.DialogResult = DialogResult.Cancel;
             this.btnCancel.Location = new Point(488, 72);
@@ -112,21 +113,22 @@ namespace PelneRel.XComment.CommentCreator
             return null;
         }
 
-        private void btnOK_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Shows the dialog and renames the item once it is closed with OK, so that the viewers the
+        /// rename closes are no longer behind a modal dialog. A refused name is reported and the
+        /// dialog opens again.
+        /// </summary>
+        public new DialogResult ShowDialog(IWin32Window owner)
         {
-            if (item == null || NewQualifiedName == item.QualifiedName)
+            this.DialogResult = DialogResult.None;
+            while (base.ShowDialog(owner) == DialogResult.OK && item != null && NewQualifiedName != item.QualifiedName)
             {
-                this.DialogResult = DialogResult.Cancel;
-                return;
+                Exception exc = RenameRecursive(item, item.QualifiedName, NewQualifiedName);
+                if (exc == null) return DialogResult.OK;
+                MessageBox.Show(owner, exc.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.DialogResult = DialogResult.None;
             }
-
-            Exception exc = RenameRecursive(item, item.QualifiedName, NewQualifiedName);
-            if (exc != null)
-            {
-                MessageBox.Show(this, exc.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            this.DialogResult = DialogResult.OK;
+            return DialogResult.Cancel;
         }
     }
 }

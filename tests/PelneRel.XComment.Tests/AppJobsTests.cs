@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PelneRel.XComment.CommentCreator;
 using PelneRel.XComment.Core;
@@ -64,14 +65,16 @@ namespace PelneRel.XComment.Tests
             return viewer;
         }
 
-        /// <summary>Runs the action; each modal dialog it opens is handed to answer (which closes it).</summary>
+        /// <summary>Runs the action; each modal dialog it opens is handed to answer (which closes it) once per showing.</summary>
         private static void Dialogs(Action action, Action<Form> answer)
         {
             Timer timer = new Timer();
             timer.Interval = 100;
+            var answered = new System.Collections.Generic.HashSet<Form>();
             timer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                answered.RemoveWhere(f => !f.Visible);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && answered.Add(f)).ToList())
                     answer(f);
             };
             timer.Start();
@@ -238,6 +241,44 @@ namespace PelneRel.XComment.Tests
                 f.Close();
             });
             Assert.Equal("function#N::C::g( int, const char* = 0 ) const", qualifiedName);
+        }
+    
+        /// <summary>Double-clicks the Qualified Name label of the item's viewer and renames it in the dialog.</summary>
+        private string Rename(string qualifiedName, string newQualifiedName)
+        {
+            ContextMenu(qualifiedName, "View");
+            Label label = Find<Label>(main.MdiChildren.Last(), "lblQualifiedName");
+            string shown = "";
+            Dialogs(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty }), f =>
+            {
+                if (!(f is UpdateQNForm) || shown != "") { shown += f.Text + ";"; f.Close(); return; }
+                ((UpdateQNForm)f).NewQualifiedName = newQualifiedName;
+                Find<Button>(f, "btnOK").PerformClick();
+            });
+            return shown;
+        }
+
+        [Fact]
+        public void RenameMovesItemAndChildren()
+        {
+            AddSample();
+            Assert.Equal("", Rename("class#N::C", "class#N::K"));
+            Assert.Equal(new[] { "class#N::K", "datamember#N::K::d", "function#N::K::f( void )", "namespace#N" },
+                XInstanceManager.Instance.Nodes.Keys.OrderBy(k => k));
+            TreeNode k = FindNode(Tree.Nodes, "class#N::K");
+            Assert.Equal(new[] { "datamember#N::K::d", "function#N::K::f( void )" },
+                k.Nodes.Cast<TreeNode>().Select(n => ((IXBasicInfo)n.Tag).QualifiedName).OrderBy(q => q));
+            Assert.Empty(main.MdiChildren);
+        }
+    
+        [Fact]
+        public void RenameToAnExistingQualifiedNameIsRefused()
+        {
+            AddSample();
+            AddNew(new[] { "Add New Objects", "Add New Class" }, "namespace#N", "K");
+            Assert.Equal("Error!;Update Qualified Name;", Rename("class#N::C", "class#N::K"));
+            Assert.Equal("class#N::C", ((IXBasicInfo)FindNode(Tree.Nodes, "class#N::C").Tag).QualifiedName);
+            Assert.Equal(2, FindNode(Tree.Nodes, "class#N::C").Nodes.Count);
         }
     }
 }
