@@ -25,6 +25,7 @@ namespace PelneRel.XComment.CommentCreator
             // 
             this.txbDescription.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.txbDescription.BorderStyle = BorderStyle.FixedSingle;
+            this.txbDescription.Name = "txbDescription";
             this.txbDescription.Location = new Point(12, 12);
             this.txbDescription.Size = new Size(460, 200);
             this.txbDescription.ReadOnly = false;
@@ -34,6 +35,7 @@ namespace PelneRel.XComment.CommentCreator
             // 
             this.btnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.btnOK.DialogResult = DialogResult.OK;
+            this.btnOK.Name = "btnOK";
             this.btnOK.Location = new Point(306, 220);
             this.btnOK.Size = new Size(80, 24);
             this.btnOK.Text = "&OK";

@@ -280,5 +280,58 @@ namespace PelneRel.XComment.Tests
             Assert.Equal("class#N::C", ((IXBasicInfo)FindNode(Tree.Nodes, "class#N::C").Tag).QualifiedName);
             Assert.Equal(2, FindNode(Tree.Nodes, "class#N::C").Nodes.Count);
         }
+    
+        [Fact]
+        public void WindowsMenuAndAbout()
+        {
+            AddSample();
+            ContextMenu("class#N::C", "View");
+            ContextMenu("datamember#N::C::d", "View");
+            ContextMenu("class#N::C", "View");
+            Assert.Equal(new[] { "C { class#N::C }", "d { datamember#N::C::d }" },
+                Menu("Windows").DropDownItems.OfType<ToolStripMenuItem>().Skip(1).Select(i => i.Text));
+            Menu("Windows", "C { class#N::C }").PerformClick();
+            Menu("Windows", "Close All").PerformClick();
+            Assert.Empty(main.MdiChildren);
+            Assert.Single(Menu("Windows").DropDownItems.OfType<ToolStripMenuItem>());
+
+            string about = null;
+            Dialogs(() => Menu("About").PerformClick(), f => { about = f.Text; f.Close(); });
+            Assert.Equal("About", about);
+        }
+    
+        [Fact]
+        public void ParameterDescriptionEditedInItsDialogReachesTheFunction()
+        {
+            AddSample();
+            ContextMenu("function#N::C::f( void )", "View");
+            ItemViewer viewer = (ItemViewer)main.MdiChildren.Single();
+            Find<Button>(viewer, "btnEditReload").PerformClick();
+            SourceGrid.Grid grid = Find<SourceGrid.Grid>(viewer, "grInputParameters");
+            grid.ContextMenuStrip.Items[0].PerformClick();
+            DataGridView cells = grid.Controls.OfType<DataGridView>().Single();
+            Action<int, int> click = (col, clicks) =>
+            {
+                cells.CurrentCell = cells[col, 0];
+                typeof(DataGridView).GetMethod(clicks == 1 ? "OnCellMouseClick" : "OnCellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells,
+                    new object[] { new DataGridViewCellMouseEventArgs(col, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, clicks, 1, 1, 0)) });
+            };
+            foreach (int col in new[] { 0, 1 })
+            {
+                click(col, 1);
+                click(col, 2);
+                cells.EditingControl.Text = col == 0 ? "count" : "int";
+                cells.EndEdit();
+            }
+            Dialogs(() => click(2, 1), f =>
+            {
+                Find<Control>(f, "txbDescription").Text = "how many";
+                Find<Button>(f, "btnOK").PerformClick();
+            });
+            Find<Button>(viewer, "btnSave").PerformClick();
+            XFunction function = (XFunction)XInstanceManager.Instance.Nodes["function#N::C::f( void )"];
+            Assert.Equal("how many", function.Parameters[0].Description);
+            Assert.Equal("f( int )", FindNode(Tree.Nodes, "function#N::C::f( void )").Text);
+        }
     }
 }
