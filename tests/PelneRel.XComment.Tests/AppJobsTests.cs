@@ -125,6 +125,7 @@ namespace PelneRel.XComment.Tests
                 main.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text.Replace("&", "")));
             Assert.NotNull(Tree);
             Assert.NotNull(main.Icon);
+            Assert.Equal("Add Root Namespace", Find<ToolStrip>(main, "tsToolbar").Items.Cast<ToolStripItem>().Single().ToolTipText);
         }
 
         [Fact]
