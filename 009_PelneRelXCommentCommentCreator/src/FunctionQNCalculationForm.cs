@@ -7,8 +7,9 @@ using PelneRel.XComment.Core;
 namespace PelneRel.XComment.CommentCreator
 {
     /// <summary>
-    /// Builds the qualified name of a function from its owner, name, parameters, template
-    /// parameters and constness, the way the repository names functions.
+    /// Builds the qualified name of a function from its owner (e.g. N::C), name, parameters (one
+    /// per line, "type" or "type = default"), template parameters (comma separated) and
+    /// constness, the way the repository names functions.
     /// </summary>
     public class FunctionQNCalculationForm : Form
     {
@@ -29,14 +30,15 @@ namespace PelneRel.XComment.CommentCreator
         public FunctionQNCalculationForm()
         {
             this.SuspendLayout();
-            this.lblOwner = NewLabel("Owner (N::C):", 12);
+            this.lblOwner = NewLabel("Owner:", 12);
             this.txbOwner = NewTextBox(12, 20);
             this.lblName = NewLabel("Function Name:", 40);
             this.txbName = NewTextBox(40, 20);
-            this.lblParameters = NewLabel("Parameters (one per line, type = default):", 68);
+            this.lblParameters = NewLabel("Parameters:", 68);
             this.txbParameters = NewTextBox(68, 80);
             this.txbParameters.Multiline = true;
-            this.lblTemplateParameters = NewLabel("Template Parameters (comma separated):", 156);
+            this.txbParameters.AcceptsReturn = true;
+            this.lblTemplateParameters = NewLabel("Template Parameters:", 156);
             this.txbTemplateParameters = NewTextBox(156, 20);
             this.chbConstant = new CheckBox();
             this.chbConstant.Location = new Point(208, 184);
@@ -60,6 +62,7 @@ namespace PelneRel.XComment.CommentCreator
             this.btnClose.Text = "&Close";
             this.btnClose.Image = Images.Cancel;
             this.btnClose.TextImageRelation = TextImageRelation.ImageBeforeText;
+            this.AcceptButton = this.btnCalculate;
             this.CancelButton = this.btnClose;
             this.ClientSize = new Size(620, 280);
             this.Controls.AddRange(new Control[] { lblOwner, txbOwner, lblName, txbName, lblParameters, txbParameters,
