@@ -25,9 +25,11 @@ namespace PelneRel.XComment.Tests
 
         public void Dispose()
         {
-            main.SetAutoExport(Path.GetTempFileName());
+            string file = Path.GetTempFileName();
+            main.SetAutoExport(file);
             main.Close();
             main.Dispose();
+            File.Delete(file);
             XInstanceManager.Instance.Initialize();
         }
 
@@ -55,7 +57,6 @@ namespace PelneRel.XComment.Tests
         {
             if (parentQN != null)
                 Tree.SelectedNode = FindNode(Tree.Nodes, parentQN);
-            int before = main.MdiChildren.Length;
             Menu(menu).PerformClick();
             ItemViewer viewer = (ItemViewer)main.MdiChildren.Last();
             Assert.Equal(OpenMode.New, viewer.Mode);
