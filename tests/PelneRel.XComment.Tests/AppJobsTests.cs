@@ -208,6 +208,7 @@ namespace PelneRel.XComment.Tests
             AddNew(new[] { "Add New Objects", "Add New Data Member" }, "class#N::C", "e");
             main.Close();
             Assert.Contains("datamember#N::C::e", File.ReadAllText(file));
+            File.Delete(file);
         }
     
         [Fact]
