@@ -148,7 +148,7 @@ namespace PelneRel.XComment.CommentCreator
         /// </summary>
         int maxValue = 0;
         /// <summary>
-        /// MaxValue sets the total, IncrementalValue adds to the running count, and CompleteValue
+        /// Count sets the total, Increment adds to the running count, and Value
         /// overwrites it. For example, a max of 40 followed by three increments of 1 shows "3 /
         /// 40".
         /// </summary>

@@ -938,8 +938,8 @@ namespace PelneRel.XComment.CommentCreator
         /// <param name="isCounting">is value incrementing/adding phase</param>
         public void SetValue(ProgressValueTypes type, int value, bool isCounting)
         {
-            // The Add type raises the maximum while counting and the current value otherwise.
-            // Value and MaxValue overwrite the stored number.
+            // The Increment type raises the maximum while counting and the current value otherwise.
+            // Value and Count overwrite the stored number.
             switch(type)
             {
                 case ProgressValueTypes.Count:

@@ -48,8 +48,8 @@ namespace PelneRel.XComment.CommentCreator.Specialized
         {
             get
             {
-                // Starts from NONE and ORs in one flag per checked box, so no box checked gives
-                // NONE.
+                // Starts from Void and ORs in one flag per checked box, so no box checked gives
+                // Void.
                 ClassAttributes classAttr = ClassAttributes.Void;
 
                 if (chbAbstract.Checked) classAttr |= ClassAttributes.Abstract;
@@ -64,8 +64,8 @@ namespace PelneRel.XComment.CommentCreator.Specialized
                 ClassAttributes classAttr = value;
                 // Each flag is tested on its own bit, so any mix of bits is accepted. Setting a
                 // box fires CheckedChangedRules, so of the exclusive flags the last one set wins.
-                // For example, ABSTRACT|SEALED reads back as SEALED, and ABSTRACT|INTERFACE reads
-                // back as INTERFACE.
+                // For example, Abstract|Sealed reads back as Sealed, and Abstract|Interface reads
+                // back as Interface.
                 chbAbstract.Checked = ((int)classAttr & (uint)ClassAttributes.Abstract) == (uint)ClassAttributes.Abstract;
                 chbInterface.Checked = ((int)classAttr & (uint)ClassAttributes.Interface) == (uint)ClassAttributes.Interface;
                 chbSealed.Checked = ((int)classAttr & (uint)ClassAttributes.Sealed) == (uint)ClassAttributes.Sealed;
