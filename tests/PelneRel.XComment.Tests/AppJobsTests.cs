@@ -290,8 +290,9 @@ namespace PelneRel.XComment.Tests
             AddSample();
             ContextMenu("class#N::C", "View");
             ContextMenu("datamember#N::C::d", "View");
+            ContextMenu("namespace#N", "View");
             ContextMenu("class#N::C", "View");
-            Assert.Equal(new[] { "C { class#N::C }", "d { datamember#N::C::d }" },
+            Assert.Equal(new[] { "C { class#N::C }", "d { datamember#N::C::d }", "N { namespace#N }" },
                 Menu("Windows").DropDownItems.OfType<ToolStripMenuItem>().Skip(1).Select(i => i.Text));
             Menu("Windows", "C { class#N::C }").PerformClick();
             Menu("Windows", "Close All").PerformClick();
