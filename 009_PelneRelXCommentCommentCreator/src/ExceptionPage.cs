@@ -136,8 +136,7 @@ namespace PelneRel.XComment.CommentCreator
         }
 
         /// <summary>
-        /// The grid is sized from item.Exceptions, not from the exceptions argument. If the two
-        /// differ in count, writing row i + 1 can go past the grid or leave empty rows.
+        /// The grid is sized from the exceptions argument, the collection it shows.
         /// </summary>
         private void InitializeLinkTable(bool empty, XCollection<XSeeAlsoLink> exceptions)
         {
@@ -147,7 +146,7 @@ namespace PelneRel.XComment.CommentCreator
             }
             else
             {
-                this.DecorateGrid(item.Exceptions.Count);
+                this.DecorateGrid(exceptions == null ? 0 : exceptions.Count);
             }
 
             // When empty is true, the grid keeps only its sized rows with no cells filled, so they

@@ -665,6 +665,9 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             TemplateClassSpecializerForm frm = new TemplateClassSpecializerForm();
             frm.TemplateClass = tclass;
             frm.ShowDialog(mainForm);
+            // A dialog shown with ShowDialog is not disposed by closing it; left to the finalizer,
+            // Mono lays out its owner from the finalizer thread and the program fails.
+            frm.Dispose();
         }
 
         /// <summary>
