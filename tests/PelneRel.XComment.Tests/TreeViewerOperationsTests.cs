@@ -226,6 +226,7 @@ namespace PelneRel.XComment.Tests
         {
             int count = XInstanceManager.Instance.Nodes.Count;
             Assert.Equal("Serious Warning!;Error!;", Specialize("class#N::E", "int"));
+            Assert.Equal("Serious Warning!;Error!;", Specialize("class#N::C", "int"));
             Assert.Equal("Serious Warning!;Error!;", Specialize("class#N::C<T>", "T"));
             Assert.Equal(count, XInstanceManager.Instance.Nodes.Count);
         }
