@@ -18,7 +18,7 @@ namespace PelneRel.XComment.Tests
 
         public AppJobsTests()
         {
-            XInstanceManager.Instance.Initialize();
+            CleanState.Reset();
             main = new MainForm();
             main.Show();
         }
@@ -30,7 +30,7 @@ namespace PelneRel.XComment.Tests
             main.Close();
             main.Dispose();
             File.Delete(file);
-            XInstanceManager.Instance.Initialize();
+            CleanState.Reset();
         }
 
         private ToolStripMenuItem Menu(params string[] path)

@@ -14,16 +14,8 @@ namespace PelneRel.XComment.Tests
         readonly string file = Path.GetTempFileName();
         static XInstanceManager Repo { get { return XInstanceManager.Instance; } }
 
-        public CoreRepositoryTests() { Reset(); }
-        public void Dispose() { Reset(); File.Delete(file); }
-
-        // Removing the roots (as Remove Selected does) empties the function table too; Initialize gives a fresh document.
-        static void Reset()
-        {
-            foreach (IXBasicInfo root in Repo.RootNodes.Values)
-                Repo.RemoveNode(root);
-            Repo.Initialize();
-        }
+        public CoreRepositoryTests() { CleanState.Reset(); }
+        public void Dispose() { CleanState.Reset(); File.Delete(file); }
 
         // As the item viewer saves a new item: create, set qualified name and name, add.
         static IXBasicInfo Add(IXBasicInfo item, string qualifiedName, string name)
@@ -51,7 +43,7 @@ namespace PelneRel.XComment.Tests
         void SaveAndReload()
         {
             Repo.SaveRepository(file);
-            Reset();
+            CleanState.Reset();
             Load();
         }
 

@@ -14,8 +14,8 @@ namespace PelneRel.XComment.Tests
     // clicked and typed into, then the viewer's Save.
     public class GridPagesTests : IDisposable
     {
-        public GridPagesTests() { XInstanceManager.Instance.Initialize(); }
-        public void Dispose() { XInstanceManager.Instance.Initialize(); }
+        public GridPagesTests() { CleanState.Reset(); }
+        public void Dispose() { CleanState.Reset(); }
 
         static XFunction NewFunction()
         {

@@ -30,7 +30,7 @@ namespace PelneRel.XComment.Tests
 
         public HelpPagesTests()
         {
-            Clear();
+            CleanState.Reset();
             // A fresh editor menu, watching this repository from its first item (the program makes it once).
             typeof(GlobalContextMenuStrip).GetField("singleton", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Assert.NotNull(GlobalContextMenuStrip.Instance);
@@ -53,16 +53,9 @@ namespace PelneRel.XComment.Tests
 
         public void Dispose()
         {
-            Clear();
+            CleanState.Reset();
             if (Directory.Exists(dir))
                 Directory.Delete(dir, true);
-        }
-
-        private static void Clear()
-        {
-            foreach (IXBasicInfo root in XInstanceManager.Instance.RootNodes.Values)
-                XInstanceManager.Instance.RemoveNode(root);
-            XInstanceManager.Instance.Initialize();
         }
 
         private static T Add<T>(T item, string qualifiedName, string name) where T : IXBasicInfo

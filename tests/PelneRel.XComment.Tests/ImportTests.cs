@@ -146,7 +146,7 @@ namespace PelneRel.XComment.Tests
         [Fact]
         public void FormImportsTheSolutionIntoTheRepository()
         {
-            XInstanceManager.Instance.Initialize();
+            CleanState.Reset();
             SolutionImportForm form = new SolutionImportForm();
             form.Show();
             try
@@ -178,7 +178,7 @@ namespace PelneRel.XComment.Tests
             finally
             {
                 form.Dispose();
-                XInstanceManager.Instance.Initialize();
+                CleanState.Reset();
             }
         }
 

@@ -19,7 +19,7 @@ namespace PelneRel.XComment.Tests
 
         public TreeViewerOperationsTests()
         {
-            XInstanceManager.Instance.Initialize();
+            CleanState.Reset();
             main = new MainForm();
             main.Show();
             // namespace N { class E; template<class T> class C { T f( void ); virtual void g( int ); int d; }; class D : C { void g( int ); } }
@@ -52,7 +52,7 @@ namespace PelneRel.XComment.Tests
             main.SetAutoExport(System.IO.Path.GetTempFileName());
             main.Close();
             main.Dispose();
-            XInstanceManager.Instance.Initialize();
+            CleanState.Reset();
         }
 
         private static IXBasicInfo Add(IXBasicInfo item, string qualifiedName)
