@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PelneRel.XComment.CommentCreator;
 using PelneRel.XComment.Core;
@@ -24,9 +25,11 @@ namespace PelneRel.XComment.Tests
 
         public void Dispose()
         {
-            main.SetAutoExport(Path.GetTempFileName());
+            string file = Path.GetTempFileName();
+            main.SetAutoExport(file);
             main.Close();
             main.Dispose();
+            File.Delete(file);
             XInstanceManager.Instance.Initialize();
         }
 
@@ -54,7 +57,6 @@ namespace PelneRel.XComment.Tests
         {
             if (parentQN != null)
                 Tree.SelectedNode = FindNode(Tree.Nodes, parentQN);
-            int before = main.MdiChildren.Length;
             Menu(menu).PerformClick();
             ItemViewer viewer = (ItemViewer)main.MdiChildren.Last();
             Assert.Equal(OpenMode.New, viewer.Mode);
@@ -64,14 +66,16 @@ namespace PelneRel.XComment.Tests
             return viewer;
         }
 
-        /// <summary>Runs the action; each modal dialog it opens is handed to answer (which closes it).</summary>
+        /// <summary>Runs the action; each modal dialog it opens is handed to answer (which closes it) once per showing.</summary>
         private static void Dialogs(Action action, Action<Form> answer)
         {
             Timer timer = new Timer();
             timer.Interval = 100;
+            var answered = new System.Collections.Generic.HashSet<Form>();
             timer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                answered.RemoveWhere(f => !f.Visible);
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && answered.Add(f)).ToList())
                     answer(f);
             };
             timer.Start();
@@ -122,6 +126,7 @@ namespace PelneRel.XComment.Tests
                 main.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text.Replace("&", "")));
             Assert.NotNull(Tree);
             Assert.NotNull(main.Icon);
+            Assert.Equal("Add Root Namespace", Find<ToolStrip>(main, "tsToolbar").Items.Cast<ToolStripItem>().Single().ToolTipText);
         }
 
         [Fact]
@@ -203,6 +208,7 @@ namespace PelneRel.XComment.Tests
             AddNew(new[] { "Add New Objects", "Add New Data Member" }, "class#N::C", "e");
             main.Close();
             Assert.Contains("datamember#N::C::e", File.ReadAllText(file));
+            File.Delete(file);
         }
     
         [Fact]
@@ -238,6 +244,98 @@ namespace PelneRel.XComment.Tests
                 f.Close();
             });
             Assert.Equal("function#N::C::g( int, const char* = 0 ) const", qualifiedName);
+        }
+    
+        /// <summary>Double-clicks the Qualified Name label of the item's viewer and renames it in the dialog.</summary>
+        private string Rename(string qualifiedName, string newQualifiedName)
+        {
+            ContextMenu(qualifiedName, "View");
+            Label label = Find<Label>(main.MdiChildren.Last(), "lblQualifiedName");
+            string shown = "";
+            Dialogs(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty }), f =>
+            {
+                if (!(f is UpdateQNForm) || shown != "") { shown += f.Text + ";"; f.Close(); return; }
+                ((UpdateQNForm)f).NewQualifiedName = newQualifiedName;
+                Find<Button>(f, "btnOK").PerformClick();
+            });
+            return shown;
+        }
+
+        [Fact]
+        public void RenameMovesItemAndChildren()
+        {
+            AddSample();
+            Assert.Equal("", Rename("class#N::C", "class#N::K"));
+            Assert.Equal(new[] { "class#N::K", "datamember#N::K::d", "function#N::K::f( void )", "namespace#N" },
+                XInstanceManager.Instance.Nodes.Keys.OrderBy(k => k));
+            TreeNode k = FindNode(Tree.Nodes, "class#N::K");
+            Assert.Equal(new[] { "datamember#N::K::d", "function#N::K::f( void )" },
+                k.Nodes.Cast<TreeNode>().Select(n => ((IXBasicInfo)n.Tag).QualifiedName).OrderBy(q => q));
+            Assert.Empty(main.MdiChildren);
+        }
+    
+        [Fact]
+        public void RenameToAnExistingQualifiedNameIsRefused()
+        {
+            AddSample();
+            AddNew(new[] { "Add New Objects", "Add New Class" }, "namespace#N", "K");
+            Assert.Equal("Error!;Update Qualified Name;", Rename("class#N::C", "class#N::K"));
+            Assert.Equal("class#N::C", ((IXBasicInfo)FindNode(Tree.Nodes, "class#N::C").Tag).QualifiedName);
+            Assert.Equal(2, FindNode(Tree.Nodes, "class#N::C").Nodes.Count);
+        }
+    
+        [Fact]
+        public void WindowsMenuAndAbout()
+        {
+            AddSample();
+            ContextMenu("class#N::C", "View");
+            ContextMenu("datamember#N::C::d", "View");
+            ContextMenu("namespace#N", "View");
+            ContextMenu("class#N::C", "View");
+            Assert.Equal(new[] { "C { class#N::C }", "d { datamember#N::C::d }", "N { namespace#N }" },
+                Menu("Windows").DropDownItems.OfType<ToolStripMenuItem>().Skip(1).Select(i => i.Text));
+            Menu("Windows", "C { class#N::C }").PerformClick();
+            Menu("Windows", "Close All").PerformClick();
+            Assert.Empty(main.MdiChildren);
+            Assert.Single(Menu("Windows").DropDownItems.OfType<ToolStripMenuItem>());
+
+            string about = null;
+            Dialogs(() => Menu("About").PerformClick(), f => { about = f.Text; f.Close(); });
+            Assert.Equal("About", about);
+        }
+    
+        [Fact]
+        public void ParameterDescriptionEditedInItsDialogReachesTheFunction()
+        {
+            AddSample();
+            ContextMenu("function#N::C::f( void )", "View");
+            ItemViewer viewer = (ItemViewer)main.MdiChildren.Single();
+            Find<Button>(viewer, "btnEditReload").PerformClick();
+            SourceGrid.Grid grid = Find<SourceGrid.Grid>(viewer, "grInputParameters");
+            grid.ContextMenuStrip.Items[0].PerformClick();
+            DataGridView cells = grid.Controls.OfType<DataGridView>().Single();
+            Action<int, int> click = (col, clicks) =>
+            {
+                cells.CurrentCell = cells[col, 0];
+                typeof(DataGridView).GetMethod(clicks == 1 ? "OnCellMouseClick" : "OnCellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cells,
+                    new object[] { new DataGridViewCellMouseEventArgs(col, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, clicks, 1, 1, 0)) });
+            };
+            foreach (int col in new[] { 0, 1 })
+            {
+                click(col, 1);
+                click(col, 2);
+                cells.EditingControl.Text = col == 0 ? "count" : "int";
+                cells.EndEdit();
+            }
+            Dialogs(() => click(2, 1), f =>
+            {
+                Find<Control>(f, "txbDescription").Text = "how many";
+                Find<Button>(f, "btnOK").PerformClick();
+            });
+            Find<Button>(viewer, "btnSave").PerformClick();
+            XFunction function = (XFunction)XInstanceManager.Instance.Nodes["function#N::C::f( void )"];
+            Assert.Equal("how many", function.Parameters[0].Description);
+            Assert.Equal("f( int )", FindNode(Tree.Nodes, "function#N::C::f( void )").Text);
         }
     }
 }
