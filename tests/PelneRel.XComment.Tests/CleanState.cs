@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Web.Util;
 using PelneRel.XComment.Core;
@@ -17,6 +18,11 @@ namespace PelneRel.XComment.Tests
             // is machine.config only: the program's settings (importers, workspace) would be gone for the
             // rest of the run. The default encoder needs no lookup.
             HttpEncoder.Current = HttpEncoder.Default;
+            // Mono's WebBrowser, when disposed (also by the finalizer of a form a test left behind),
+            // switches off the browser engine for every other one until the next is made; a finalizer
+            // running while a new editor makes its browser would leave that browser without one.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             // Removing the roots (as Remove Selected does) empties the function table too, which
             // Initialize keeps; Initialize gives a fresh document and no watchers.
             foreach (IXBasicInfo root in XInstanceManager.Instance.RootNodes.Values.ToList())

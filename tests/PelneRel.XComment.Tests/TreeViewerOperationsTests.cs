@@ -49,9 +49,6 @@ namespace PelneRel.XComment.Tests
 
         public void Dispose()
         {
-            // removed, not only forgotten: Initialize keeps the function overload table
-            foreach (IXBasicInfo root in XInstanceManager.Instance.RootNodes.Values.ToList())
-                XInstanceManager.Instance.RemoveNode(root);
             main.SetAutoExport(System.IO.Path.GetTempFileName());
             main.Close();
             main.Dispose();
