@@ -156,11 +156,13 @@ namespace PelneRel.XComment.Tests
                 Assert.Equal(new[] { "Shapes" }, projects.Items.Cast<string>());
                 projects.SelectedIndex = 0;
                 TreeView tree = Find<TreeView>(form, "tvObjects");
+                Button import = Find<Button>(form, "btnImportProject");
                 Find<Button>(form, "btnParseProject").PerformClick();
-                WaitFor(() => tree.Nodes.Count > 0 && tree.Enabled);
+                // The parse's end enables the tree before the Import button; a click on it while disabled is lost.
+                WaitFor(() => tree.Nodes.Count > 0 && tree.Enabled && import.Enabled);
                 Assert.Equal("20 / 20", Find<Label>(form, "lbProgress").Text);
                 CheckAll(tree.Nodes);
-                Find<Button>(form, "btnImportProject").PerformClick();
+                import.PerformClick();
                 WaitFor(() => form.IsDisposed || !form.Visible);
 
                 Dictionary<string, IXBasicInfo> items = XInstanceManager.Instance.Nodes;
