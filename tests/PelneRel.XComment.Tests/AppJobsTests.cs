@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using PelneRel.XComment.CommentCreator;
 using PelneRel.XComment.Core;
 using Xunit;
+using static PelneRel.XComment.Tests.Lookup;
 
 namespace PelneRel.XComment.Tests
 {
@@ -46,11 +47,6 @@ namespace PelneRel.XComment.Tests
         }
 
         private TreeView Tree { get { return (TreeView)main.Controls.Find("XNodeView", false)[0]; } }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
 
         /// <summary>Selects the item's node as a click would, then fills and saves a new item from the menu.</summary>
         private ItemViewer AddNew(string[] menu, string parentQN, string name, string qualifiedNamePart = null)
@@ -106,17 +102,6 @@ namespace PelneRel.XComment.Tests
             AddNew(new[] { "Add New Objects", "Add New Function" }, "class#N::C", "f", "f( void )");
             AddNew(new[] { "Add New Objects", "Add New Data Member" }, "class#N::C", "d");
             foreach (Form f in main.MdiChildren) f.Close();
-        }
-
-        private static TreeNode FindNode(TreeNodeCollection nodes, string qualifiedName)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                if (((IXBasicInfo)node.Tag).QualifiedName == qualifiedName) return node;
-                TreeNode found = FindNode(node.Nodes, qualifiedName);
-                if (found != null) return found;
-            }
-            return null;
         }
 
         [Fact]

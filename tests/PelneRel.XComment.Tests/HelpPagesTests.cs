@@ -12,6 +12,7 @@ using PelneRel.XComment.CommentCreator.Specialized;
 using PelneRel.XComment.Core;
 using PelneRel.XComment.Document;
 using Xunit;
+using static PelneRel.XComment.Tests.Lookup;
 using Res = PelneRel.XComment.HelpResources.HelpResources;
 
 namespace PelneRel.XComment.Tests
@@ -92,11 +93,6 @@ namespace PelneRel.XComment.Tests
             generator.GenerateDocuments(xsl, chmProjectNTOCPath, true, target);
             Assert.True(done.WaitOne(60000), "no end of generation");
             Assert.True(state == DocumentGenerationStates.Completed, message);
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
         }
 
         private static string Field(object o, string name)

@@ -9,6 +9,7 @@ using PelneRel.XComment.CommentCreator;
 using PelneRel.XComment.Core;
 using PelneRel.XComment.SolutionImport;
 using Xunit;
+using static PelneRel.XComment.Tests.Lookup;
 
 namespace PelneRel.XComment.Tests
 {
@@ -123,11 +124,6 @@ namespace PelneRel.XComment.Tests
             }
             timer.Stop();
             Assert.True(done());
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
         }
 
         private static void CheckAll(TreeNodeCollection nodes)

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using PelneRel.XComment.CommentCreator;
 using PelneRel.XComment.Core;
 using Xunit;
+using static PelneRel.XComment.Tests.Lookup;
 
 namespace PelneRel.XComment.Tests
 {
@@ -64,22 +65,6 @@ namespace PelneRel.XComment.Tests
         }
 
         private TreeView Tree { get { return (TreeView)main.Controls.Find("XNodeView", false)[0]; } }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
-        private static TreeNode FindNode(TreeNodeCollection nodes, string qualifiedName)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                if (((IXBasicInfo)node.Tag).QualifiedName == qualifiedName) return node;
-                TreeNode found = FindNode(node.Nodes, qualifiedName);
-                if (found != null) return found;
-            }
-            return null;
-        }
 
         /// <summary>Selects the item's node and returns the entry of its context menu (a path into sub menus).</summary>
         private ToolStripMenuItem ContextMenu(string qualifiedName, params string[] path)
