@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Web.Util;
 using PelneRel.XComment.Core;
@@ -11,6 +12,13 @@ namespace PelneRel.XComment.Tests
     /// </summary>
     internal static class CleanState
     {
+        static CleanState()
+        {
+            // Mono's file dialog opens in the last folder it remembers (~/.mono/mwf_config); when an
+            // earlier run's folder is gone it stops on a message box of its own. A run starts fresh.
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
+        }
+
         public static void Reset()
         {
             // Under Mono, System.Web's first encoder lookup (HttpUtility, used by the help pages and the
