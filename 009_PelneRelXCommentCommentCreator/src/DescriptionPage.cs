@@ -124,9 +124,9 @@ namespace PelneRel.XComment.CommentCreator
 
         public override void New(ObjectType type)
         {
-            // Marks the page editable and empties both descriptions. The item is not replaced
-            // here.
-            isEditable = true;
+            // Makes the page editable, as Edit does, and empties both descriptions. The item is not
+            // replaced here.
+            Edit();
             txbLongDescription.Text = txbShortDescription.Text = string.Empty;
         }
 

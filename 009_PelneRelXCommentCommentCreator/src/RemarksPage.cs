@@ -87,9 +87,8 @@ namespace PelneRel.XComment.CommentCreator
 
 		public override void New(ObjectType type)
 		{
-			// A new item starts editable, yet the text box keeps its current ReadOnly state until
-			// Edit is called.
-			isEditable = true;
+			// A new item starts editable, its text box writable as Edit makes it.
+			Edit();
 			txbRemarks.Text = string.Empty;
 		}
 

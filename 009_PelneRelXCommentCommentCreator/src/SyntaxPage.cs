@@ -104,7 +104,7 @@ namespace PelneRel.XComment.CommentCreator
             if ((type != ObjectType.Class) ||
                 (type != ObjectType.Namespace))
             {
-                isEditable = true;
+                Edit();
                 txbSyntax.Text = string.Empty;
             }
         }
@@ -212,8 +212,8 @@ namespace PelneRel.XComment.CommentCreator
         /// </summary>
         public override void Edit()
         {
-            // Edit and ReadOnly are the only places shown that set both isEditable and the
-            // editor's ReadOnly flag.
+            // Edit and ReadOnly are the only places that set both isEditable and the editor's
+            // ReadOnly flag; New goes through Edit.
             isEditable = true;
             txbSyntax.ReadOnly = false;
         }
