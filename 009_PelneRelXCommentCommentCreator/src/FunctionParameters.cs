@@ -146,6 +146,7 @@ namespace PelneRel.XComment.CommentCreator
                     // description.
                     grInputParameters[grInputParameters.Selection.GetSelectionRegion().GetRowsIndex()[0], 2].Tag = editor.Description;
                 }
+                editor.Dispose();
             }
         }
         private void AddNewInputParameter(object sender, EventArgs e)

@@ -99,6 +99,7 @@ namespace PelneRel.XComment.CommentCreator
                 {
                     grTemplateParameters[grTemplateParameters.Selection.GetSelectionRegion().GetRowsIndex()[0], 4].Tag = dialog.Description;
                 }
+                dialog.Dispose();
             }
         }
         private void DecorateGrid(int itemCount)
