@@ -651,7 +651,7 @@ namespace PelneRel.XComment.CommentCreator
             s.DefaultExt = "chm";
             // A save dialog is used, so the CHM file does not need to exist yet. AddExtension with
             // DefaultExt appends "chm" when the user omits it.
-            s.Filter = "Compiled Help File (*chm)|*chm";
+            s.Filter = "Compiled Help File (*.chm)|*.chm";
             s.Title = "Select target CHM file...";
             s.ValidateNames = true;
             s.SupportMultiDottedExtensions = true;

@@ -791,11 +791,11 @@ namespace PelneRel.XComment.CommentCreator
 				{
 						ItemViewer view = null;
 						// Only one viewer is kept per qualified name. Opening the same item again
-						// just focuses the existing window.
+						// just activates the existing window.
 						if (openForms.ContainsKey(obj.QualifiedName))
 						{
 								view = openForms[obj.QualifiedName];
-								view.Focus();
+								view.Activate();
 								return;
 						}
 						view = new ItemViewer(OpenMode.View, obj);
@@ -1192,7 +1192,7 @@ namespace PelneRel.XComment.CommentCreator
 						// The indexer throws if the key is missing, so every Windows menu entry
 						// must have a live entry in openForms.
 						ItemViewer view = openForms[key];
-						view.Focus();
+						view.Activate();
 				}
 				#endregion
 				#endregion

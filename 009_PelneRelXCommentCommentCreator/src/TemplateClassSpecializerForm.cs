@@ -221,10 +221,10 @@ namespace PelneRel.XComment.CommentCreator
 
                 tempNames = new Dictionary<string, string>();
                 // Row 0 is the header, so parameter rows start at 1. A parameter with no
-                // specialized value maps to its own name. Two rows with the same name make
-                // Dictionary.Add throw, which lands in the catch below.
+                // specialized value (an empty cell) maps to its own name. Two rows with the same
+                // name make Dictionary.Add throw, which lands in the catch below.
                 for (i = 1; i < grTemplateParameters.Rows.Count; i++)
-                    if (grTemplateParameters[i, 3].Value != null)
+                    if (!string.IsNullOrEmpty(grTemplateParameters[i, 3].Value as string))
                         tempNames.Add(grTemplateParameters[i, 1].Value.ToString(), grTemplateParameters[i, 3].Value.ToString());
                     else
                         tempNames.Add(grTemplateParameters[i, 1].Value.ToString(), grTemplateParameters[i, 1].Value.ToString());
@@ -272,9 +272,9 @@ namespace PelneRel.XComment.CommentCreator
                 // Any exception during validation or setup disables auto-save in the same way as a
                 // failure on the worker thread. It also restores the controls, because the
                 // background call never started.
-                if (this.ParentForm != null && this.ParentForm is MainForm)
+                if (this.Owner is MainForm)
                 {
-                    mainForm = this.ParentForm as MainForm;
+                    mainForm = this.Owner as MainForm;
                     mainForm.AutoSave = false;
                 }
                 s += "Error occured: " + exc.Message + "\n";
@@ -473,12 +473,12 @@ namespace PelneRel.XComment.CommentCreator
                 s = string.Empty;
                 s += "Item specialization failed!\n";
                 s += "Disabling \"Auto-Save\" option...\n";
-                // A failure turns off auto-save on the parent MainForm, if there is one. The
+                // A failure turns off auto-save on the owning MainForm, if there is one. The
                 // repository may then be partly changed, and auto-save would otherwise write that
                 // state out.
-                if (this.ParentForm != null && this.ParentForm is MainForm)
+                if (this.Owner is MainForm)
                 {
-                    MainForm mainForm = this.ParentForm as MainForm;
+                    MainForm mainForm = this.Owner as MainForm;
                     mainForm.AutoSave = false;
                 }
                 s += "Error occured: " + exc.Message + "\n";

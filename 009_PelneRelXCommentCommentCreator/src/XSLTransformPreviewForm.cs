@@ -214,6 +214,10 @@ namespace PelneRel.XComment.CommentCreator
         public XSLTransformPreviewForm()
         {
             InitializeComponent();
+            // Mono binds a web browser to its engine when it is first asked something, and turns the
+            // engine off whenever any web browser is disposed; the hidden preview's browser would then
+            // fail as a dialog disables this form. Asking it now binds it while the engine is on.
+            _ = wbPreview.CanGoBack;
 
             rtbXSLSheet.ColorizeEnabled = false;
 
@@ -308,8 +312,10 @@ namespace PelneRel.XComment.CommentCreator
 
         private void XSLTransformPreviewForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form, so it is reused and the temp folder lives until the
-            // form is disposed.
+            // The user's own close only hides the form, so it is reused and the temp folder lives
+            // until the form is disposed. The main form's close goes through.
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             e.Cancel = true;
             this.Hide();
         }
