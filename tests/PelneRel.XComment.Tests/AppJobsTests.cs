@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using PelneRel.XComment.CommentCreator;
+using PelneRel.XComment.CommentCreator.Specialized;
 using PelneRel.XComment.Core;
 using Xunit;
 using static PelneRel.XComment.Tests.Lookup;
@@ -48,8 +49,8 @@ namespace PelneRel.XComment.Tests
 
         private TreeView Tree { get { return (TreeView)main.Controls.Find("XNodeView", false)[0]; } }
 
-        /// <summary>Selects the item's node as a click would, then fills and saves a new item from the menu.</summary>
-        private ItemViewer AddNew(string[] menu, string parentQN, string name, string qualifiedNamePart = null)
+        /// <summary>Selects the item's node as a click would, then fills (with a short description, if given) and saves a new item from the menu.</summary>
+        private ItemViewer AddNew(string[] menu, string parentQN, string name, string qualifiedNamePart = null, string description = null)
         {
             if (parentQN != null)
                 Tree.SelectedNode = FindNode(Tree.Nodes, parentQN);
@@ -58,6 +59,12 @@ namespace PelneRel.XComment.Tests
             Assert.Equal(OpenMode.New, viewer.Mode);
             Find<TextBox>(viewer, "txbName").Text = name;
             Find<TextBox>(viewer, "txbQualifiedName").Text = qualifiedNamePart ?? name;
+            if (description != null)
+            {
+                foreach (string editor in new[] { "txbShortDescription", "txbLongDescription", "txbRemarks", "txbSyntax" })
+                    Assert.All(viewer.Controls.Find(editor, true), e => Assert.False(((XTextEditor)e).ReadOnly));
+                Find<XTextEditor>(viewer, "txbShortDescription").Text = description;
+            }
             Find<Button>(viewer, "btnSave").PerformClick();
             return viewer;
         }
@@ -101,7 +108,7 @@ namespace PelneRel.XComment.Tests
             AddNew(new[] { "Add New Objects", "Add New Class" }, "namespace#N", "C");
             AddNew(new[] { "Add New Objects", "Add New Function" }, "class#N::C", "f", "f( void )");
             AddNew(new[] { "Add New Objects", "Add New Data Member" }, "class#N::C", "d");
-            foreach (Form f in main.MdiChildren) f.Close();
+            foreach (Form f in main.MdiChildren.OfType<ItemViewer>()) f.Close();
         }
 
         [Fact]
@@ -120,7 +127,7 @@ namespace PelneRel.XComment.Tests
             AddNew(new[] { "Add New Objects", "Add Root Namespace" }, null, "N");
             AddNew(new[] { "Add New Objects", "Add New Namespace" }, "namespace#N", "M");
             AddNew(new[] { "Add New Objects", "Add New Class" }, "namespace#N::M", "C");
-            ItemViewer function = AddNew(new[] { "Add New Objects", "Add New Function" }, "class#N::M::C", "f", "f( void )");
+            ItemViewer function = AddNew(new[] { "Add New Objects", "Add New Function" }, "class#N::M::C", "f", "f( void )", "counts");
             AddNew(new[] { "Add New Objects", "Add New Data Member" }, "class#N::M::C", "d");
 
             TreeNode c = FindNode(Tree.Nodes, "class#N::M::C");
@@ -128,6 +135,7 @@ namespace PelneRel.XComment.Tests
             Assert.Equal(new[] { "function#N::M::C::f( void )", "datamember#N::M::C::d" }.OrderBy(q => q),
                 c.Nodes.Cast<TreeNode>().Select(n => ((IXBasicInfo)n.Tag).QualifiedName).OrderBy(q => q));
             Assert.Equal(OpenMode.Edit, function.Mode);
+            Assert.Equal("counts", ((XFunction)XInstanceManager.Instance.Nodes["function#N::M::C::f( void )"]).ShortDescription);
             Assert.Equal(7, Find<TabControl>(function, "tcSpecials").TabCount);
 
             // a second class of the same qualified name is refused
@@ -142,7 +150,7 @@ namespace PelneRel.XComment.Tests
         {
             AddSample();
             ContextMenu("class#N::C", "View");
-            ItemViewer viewer = (ItemViewer)main.MdiChildren.Single();
+            ItemViewer viewer = (ItemViewer)main.MdiChildren.OfType<ItemViewer>().Single();
             Assert.Equal(OpenMode.View, viewer.Mode);
             Assert.Equal("C", Find<TextBox>(viewer, "txbName").Text);
             Button editReload = Find<Button>(viewer, "btnEditReload");
@@ -191,7 +199,8 @@ namespace PelneRel.XComment.Tests
             Assert.False(main.AutoSave);
             Menu("File", "Repository", "Auto Save").PerformClick();
             AddNew(new[] { "Add New Objects", "Add New Data Member" }, "class#N::C", "e");
-            main.Close();
+            Menu("File", "Exit").PerformClick();
+            Assert.True(main.IsDisposed);
             Assert.Contains("datamember#N::C::e", File.ReadAllText(file));
             File.Delete(file);
         }
@@ -256,7 +265,7 @@ namespace PelneRel.XComment.Tests
             TreeNode k = FindNode(Tree.Nodes, "class#N::K");
             Assert.Equal(new[] { "datamember#N::K::d", "function#N::K::f( void )" },
                 k.Nodes.Cast<TreeNode>().Select(n => ((IXBasicInfo)n.Tag).QualifiedName).OrderBy(q => q));
-            Assert.Empty(main.MdiChildren);
+            Assert.Empty(main.MdiChildren.OfType<ItemViewer>());
         }
     
         [Fact]
@@ -277,11 +286,13 @@ namespace PelneRel.XComment.Tests
             ContextMenu("datamember#N::C::d", "View");
             ContextMenu("namespace#N", "View");
             ContextMenu("class#N::C", "View");
+            Assert.Equal("C", main.ActiveMdiChild.Controls.Find("txbName", true)[0].Text);
             Assert.Equal(new[] { "C { class#N::C }", "d { datamember#N::C::d }", "N { namespace#N }" },
                 Menu("Windows").DropDownItems.OfType<ToolStripMenuItem>().Skip(1).Select(i => i.Text));
-            Menu("Windows", "C { class#N::C }").PerformClick();
+            Menu("Windows", "d { datamember#N::C::d }").PerformClick();
+            Assert.Equal("d", main.ActiveMdiChild.Controls.Find("txbName", true)[0].Text);
             Menu("Windows", "Close All").PerformClick();
-            Assert.Empty(main.MdiChildren);
+            Assert.Empty(main.MdiChildren.OfType<ItemViewer>());
             Assert.Single(Menu("Windows").DropDownItems.OfType<ToolStripMenuItem>());
 
             string about = null;
@@ -294,7 +305,7 @@ namespace PelneRel.XComment.Tests
         {
             AddSample();
             ContextMenu("function#N::C::f( void )", "View");
-            ItemViewer viewer = (ItemViewer)main.MdiChildren.Single();
+            ItemViewer viewer = (ItemViewer)main.MdiChildren.OfType<ItemViewer>().Single();
             Find<Button>(viewer, "btnEditReload").PerformClick();
             SourceGrid.Grid grid = Find<SourceGrid.Grid>(viewer, "grInputParameters");
             grid.ContextMenuStrip.Items[0].PerformClick();

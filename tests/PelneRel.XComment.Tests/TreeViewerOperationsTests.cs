@@ -213,6 +213,7 @@ namespace PelneRel.XComment.Tests
             Assert.Equal("Serious Warning!;Error!;", Specialize("class#N::E", "int"));
             Assert.Equal("Serious Warning!;Error!;", Specialize("class#N::C", "int"));
             Assert.Equal("Serious Warning!;Error!;", Specialize("class#N::C<T>", "T"));
+            Assert.Equal("Serious Warning!;Error!;", Specialize("class#N::C<T>", ""));
             Assert.Equal(count, XInstanceManager.Instance.Nodes.Count);
         }
 
