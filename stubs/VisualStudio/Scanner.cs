@@ -13,7 +13,7 @@ namespace VisualStudio.StandIn
     internal class Scanner
     {
         private static readonly Regex TokenPattern = new Regex(
-            @"//[^\n]*|/\*.*?\*/|^[ \t]*#(?:\\\r?\n|[^\n])*|""(?:\\.|[^""\\])*""|'(?:\\.|[^'\\])*'|::|\w+|\S",
+            @"//[^\n]*|/\*.*?\*/|^[ \t]*#(?:\\\r?\n|[^\n])*|""(?:\\.|[^""\\])*""|'(?:\\.|[^'\\])*'|::|\.?\d(?:[eE][+-]|[\w.])*|\w+|\S",
             RegexOptions.Singleline | RegexOptions.Multiline);
         private static readonly Regex FilePattern = new Regex("RelativePath\\s*=\\s*\"([^\"]+)\"");
         private static readonly Regex Identifier = new Regex("^[A-Za-z_]\\w*$");
@@ -368,19 +368,22 @@ namespace VisualStudio.StandIn
         }
 
         /// <summary>
-        /// Writes tokens back as declaration text: "const std::string& name = \"x\"".
+        /// Writes tokens back as declaration text: "const std::string& name = \"x\"", "bool operator==(".
         /// </summary>
         private static string Join(List<string> list)
         {
             string text = string.Empty;
             string previous = null;
+            bool operatorName = false;
             foreach (string t in list)
             {
-                if (previous != null && Array.IndexOf(new string[] { "::", "(", ")", "<", ">", ",", "*", "&", "[", "]" }, t) < 0
+                bool symbol = operatorName && !IsWord(t);
+                if (previous != null && !symbol && Array.IndexOf(new string[] { "::", "(", ")", "<", ">", ",", "*", "&", "[", "]" }, t) < 0
                     && Array.IndexOf(new string[] { "::", "(", "<", "[", "~" }, previous) < 0)
                     text += " ";
                 text += t;
                 previous = t;
+                operatorName = t == "operator" || (symbol && t != "(");
             }
             return text;
         }

@@ -156,7 +156,7 @@ namespace PelneRel.XComment.Tests
                 Find<Button>(form, "btnParseProject").PerformClick();
                 // The parse's end enables the tree before the Import button; a click on it while disabled is lost.
                 WaitFor(() => tree.Nodes.Count > 0 && tree.Enabled && import.Enabled);
-                Assert.Equal("20 / 20", Find<Label>(form, "lbProgress").Text);
+                Assert.Equal("22 / 22", Find<Label>(form, "lbProgress").Text);
                 CheckAll(tree.Nodes);
                 import.PerformClick();
                 WaitFor(() => form.IsDisposed || !form.Visible);
@@ -218,6 +218,9 @@ namespace PelneRel.XComment.Tests
             CodeFunction move = shape.Functions.Values.Single(f => f.Name == "Move");
             Assert.Equal("void", move.ReturnParameter);
             Assert.Equal(new[] { "dx int ", "dy int 0" }, move.InputParameters.Select(p => p.Name + " " + p.Type + " " + p.Default));
+            CodeFunction scale = shape.Functions.Values.Single(f => f.Name == "Scale");
+            Assert.Equal("factor double 2.0", scale.InputParameters.Select(p => p.Name + " " + p.Type + " " + p.Default).Single());
+            Assert.Equal("bool", shape.Functions.Values.Single(f => f.Name == "operator==").ReturnParameter);
             CodeFunction area = shape.Functions.Values.Single(f => f.Name == "Area");
             Assert.Equal((int)(FunctionAttributes.Constant | FunctionAttributes.Virtual), area.Attributes);
             CodeDataMember maxSides = shape.DataMembers.Values.Single(d => d.Name == "MaxSides");

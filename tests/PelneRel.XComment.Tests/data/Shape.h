@@ -20,6 +20,8 @@ namespace Geo
         virtual ~Shape();
         virtual double Area() const = 0;
         void Move(int dx, int dy = 0);
+        void Scale(double factor = 2.0);
+        bool operator==(const Shape& other) const;
         static int Count();
     protected:
         std::string name;
