@@ -51,7 +51,8 @@ namespace PelneRel.XComment.SolutionImport
             // were collected.
             this.hasTemplateParameters = item.IsTemplate;
             this.templateParameters = new List<string>();
-            bool isTemplate = item.IsTemplate;
+            if (item.IsTemplate)
+                this.attributes |= (int)ClassAttributes.Template;
             for (int i = 1, c = item.TemplateParameters.Count; i <= c; i++)
             {
                 CodeElement to = item.TemplateParameters.Item(i);

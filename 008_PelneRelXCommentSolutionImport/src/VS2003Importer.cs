@@ -537,6 +537,8 @@ namespace PelneRel.XComment.SolutionImport
 			functions = new SortedDictionary<string, CodeFunction>(XInstanceManager.Instance);
 			hasTemplateParameters = item.IsTemplate;
 			templateParameters = new List<string>();
+			if (item.IsTemplate)
+				attributes |= (int)ClassAttributes.Template;
 		}
 
 		/// <summary>

@@ -213,6 +213,7 @@ namespace PelneRel.XComment.Tests
             Assert.Equal("Geo::Detail", geo.Namespaces.Values.Single().WholeName);
             Assert.Equal(new[] { "Circle", "Holder", "Shape" }, geo.Classes.Values.Select(c => c.Name));
             Assert.Equal(holder, Class(geo, "Holder").WholeName);
+            Assert.Equal((int)ClassAttributes.Template, Class(geo, "Holder").Attributes);
 
             CodeClass shape = Class(geo, "Shape");
             CodeFunction move = shape.Functions.Values.Single(f => f.Name == "Move");
