@@ -739,7 +739,7 @@ namespace PelneRel.XComment.CommentCreator
             try
             {
                 // OnParseSolutionEnd disposes and clears the importer after a successful parse, so
-                // a fresh one is created for the next parse.
+                // a fresh one is created and initialized with the solution for the next parse.
                 if (solImporter == null)
                 {
                     solImporter = this.GetSolutionImporter(this.GetSolutionVSVersion());
@@ -748,6 +748,7 @@ namespace PelneRel.XComment.CommentCreator
                         MessageBox.Show(this, "Solution importer object couldnot be instantiated, check configuration keys and file path!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
+                    solImporter.Initialize(this.txbSolutionPath.Text);
                 }
 
                 // The controls stay disabled until OnParseSolutionEnd enables them again.

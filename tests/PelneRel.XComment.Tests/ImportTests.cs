@@ -136,8 +136,8 @@ namespace PelneRel.XComment.Tests
         }
 
         /// <summary>
-        /// File › Import Solution: pick a format 8 solution, its C++ project, Parse Project, check the
-        /// items and Import; the classes, bases, functions and data members reach the repository.
+        /// File › Import Solution: pick a format 8 solution, its C++ project, Parse Project (twice), check
+        /// the items and Import; the classes, bases, functions and data members reach the repository.
         /// </summary>
         [Fact]
         public void FormImportsTheSolutionIntoTheRepository()
@@ -156,6 +156,12 @@ namespace PelneRel.XComment.Tests
                 Find<Button>(form, "btnParseProject").PerformClick();
                 // The parse's end enables the tree before the Import button; a click on it while disabled is lost.
                 WaitFor(() => tree.Nodes.Count > 0 && tree.Enabled && import.Enabled);
+                Assert.Equal("22 / 22", Find<Label>(form, "lbProgress").Text);
+                // Parse Project again: the importer was released after the first parse, and its
+                // fresh one lists the project's items again.
+                int roots = tree.Nodes.Count;
+                Find<Button>(form, "btnParseProject").PerformClick();
+                WaitFor(() => tree.Nodes.Count > roots && tree.Enabled && import.Enabled);
                 Assert.Equal("22 / 22", Find<Label>(form, "lbProgress").Text);
                 CheckAll(tree.Nodes);
                 import.PerformClick();
