@@ -136,8 +136,8 @@ namespace PelneRel.XComment.Tests
         }
 
         /// <summary>
-        /// File › Import Solution: pick a format 8 solution, its C++ project, Parse Project, check the
-        /// items and Import; the classes, bases, functions and data members reach the repository.
+        /// File › Import Solution: pick a format 8 solution, its C++ project, Parse Project (twice), check
+        /// the items and Import; the classes, bases, functions and data members reach the repository.
         /// </summary>
         [Fact]
         public void FormImportsTheSolutionIntoTheRepository()
@@ -156,7 +156,13 @@ namespace PelneRel.XComment.Tests
                 Find<Button>(form, "btnParseProject").PerformClick();
                 // The parse's end enables the tree before the Import button; a click on it while disabled is lost.
                 WaitFor(() => tree.Nodes.Count > 0 && tree.Enabled && import.Enabled);
-                Assert.Equal("20 / 20", Find<Label>(form, "lbProgress").Text);
+                Assert.Equal("22 / 22", Find<Label>(form, "lbProgress").Text);
+                // Parse Project again: the importer was released after the first parse, and its
+                // fresh one lists the project's items again.
+                int roots = tree.Nodes.Count;
+                Find<Button>(form, "btnParseProject").PerformClick();
+                WaitFor(() => tree.Nodes.Count > roots && tree.Enabled && import.Enabled);
+                Assert.Equal("22 / 22", Find<Label>(form, "lbProgress").Text);
                 CheckAll(tree.Nodes);
                 import.PerformClick();
                 WaitFor(() => form.IsDisposed || !form.Visible);
@@ -213,11 +219,15 @@ namespace PelneRel.XComment.Tests
             Assert.Equal("Geo::Detail", geo.Namespaces.Values.Single().WholeName);
             Assert.Equal(new[] { "Circle", "Holder", "Shape" }, geo.Classes.Values.Select(c => c.Name));
             Assert.Equal(holder, Class(geo, "Holder").WholeName);
+            Assert.Equal((int)ClassAttributes.Template, Class(geo, "Holder").Attributes);
 
             CodeClass shape = Class(geo, "Shape");
             CodeFunction move = shape.Functions.Values.Single(f => f.Name == "Move");
             Assert.Equal("void", move.ReturnParameter);
             Assert.Equal(new[] { "dx int ", "dy int 0" }, move.InputParameters.Select(p => p.Name + " " + p.Type + " " + p.Default));
+            CodeFunction scale = shape.Functions.Values.Single(f => f.Name == "Scale");
+            Assert.Equal("factor double 2.0", scale.InputParameters.Select(p => p.Name + " " + p.Type + " " + p.Default).Single());
+            Assert.Equal("bool", shape.Functions.Values.Single(f => f.Name == "operator==").ReturnParameter);
             CodeFunction area = shape.Functions.Values.Single(f => f.Name == "Area");
             Assert.Equal((int)(FunctionAttributes.Constant | FunctionAttributes.Virtual), area.Attributes);
             CodeDataMember maxSides = shape.DataMembers.Values.Single(d => d.Name == "MaxSides");
