@@ -33,7 +33,7 @@ namespace PelneRel.XComment.SolutionImport
                     VCCodeBase vcbs = bs as VCCodeBase;
                     if (vcbs.Class != null)
                     {
-                        string value = (vcbs.Class as VCCodeClass).Name + "," +
+                        string value = vcbs.Class.Name + "," +
                             EnumerationConverter.GetPrefixName(ObjectType.Class) + vcbs.Class.FullName;
                         if (!this.inheritedClasses.Contains(value))
                             this.inheritedClasses.Add(value);
@@ -103,7 +103,7 @@ namespace PelneRel.XComment.SolutionImport
                     VCCodeBase vcbs = bs as VCCodeBase;
                     if (vcbs.Class != null)
                     {
-                        string value = (vcbs.Class as VCCodeClass).Name + "," +
+                        string value = vcbs.Class.Name + "," +
                             EnumerationConverter.GetPrefixName(ObjectType.Class) + vcbs.Class.FullName;
                         if (!this.inheritedClasses.Contains(value))
                             this.inheritedClasses.Add(value);
