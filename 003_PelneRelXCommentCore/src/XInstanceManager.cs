@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 using System.IO;
 using System.Data;
@@ -564,7 +565,12 @@ namespace PelneRel.XComment.Core
                 full = full.Substring(full.IndexOf('#')+1);
                 if (( start = full.IndexOf('(') ) >= 0)
                     full = full.Substring(0,start);
-                full = full.Substring(0, full.LastIndexOf("::"));
+                if (( start = full.LastIndexOf("::") ) == -1)
+                {
+                    isMaster = true;
+                    return null;
+                }
+                full = full.Substring(0, start);
 
                 System.Collections.Specialized.StringCollection possibleParents = new System.Collections.Specialized.StringCollection();
                 // Namespaces nest only in namespaces, and functions and data members only in
@@ -861,7 +867,7 @@ namespace PelneRel.XComment.Core
                 (item as XBasicInfo).master = master;
             }
             else
-                if (isSelfMaster)
+                if (isSelfMaster && item.Type != ObjectType.Function)
                 {
                     rootNodes.Add(item.QualifiedName, item);
                     (item as XBasicInfo).master = null;
@@ -986,6 +992,7 @@ namespace PelneRel.XComment.Core
                     if (objInfo == null)
                     {
                         LOG(LoggingLevel.Debug, "X Object couldnot be created!");
+                        xmlDoc.DocumentElement.RemoveChild(clonedElement);
                         return null;
                     }
                     else
@@ -1014,6 +1021,7 @@ namespace PelneRel.XComment.Core
                         else
                         {
                             LOG(LoggingLevel.Debug, "Special case appeared! Item have no master , is not self master or do not exist!");
+                            xmlDoc.DocumentElement.RemoveChild(clonedElement);
                             return null;
                         }
                     }
@@ -1102,7 +1110,7 @@ namespace PelneRel.XComment.Core
             // Renaming may change only the last part of the name. A new name that resolves to a
             // different container is rejected, because the item would otherwise be listed under
             // one parent while its Parent points to another.
-            if (master != null && master != item.Parent)
+            if (master != item.Parent)
                 throw new Exception(String.Format("Old and new master objects are different! Moving an item from one to another is illegal! {0} - {1}", oldQualifiedName, newQualifiedName));
 
             // Watchers are told before any state changes and get both names, so they can still
@@ -1177,50 +1185,50 @@ namespace PelneRel.XComment.Core
                 }
             }
 
-            // Cross-references are kept current by plain text replacement of the old qualified
-            // name in every node's links and text fields.
+            // Cross-references are kept current by text replacement of whole occurrences of the
+            // old qualified name in every node's links and text fields.
             foreach (IXBasicInfo current in nodeList.Values)
             {
                 XIterator<XSeeAlsoLink> sItr = current.SeeAlsoLinks.CreateIterator();
                 while (sItr.Next())
                 {
-                    sItr.Item.Link = sItr.Item.Link.Replace(oldQualifiedName, newQualifiedName);
+                    sItr.Item.Link = ReplaceName(sItr.Item.Link, oldQualifiedName, newQualifiedName);
                 }
                 switch (current.Type)
                 {
                     case ObjectType.Class:
                         XClass inspectedClass = current as XClass;
-                        inspectedClass.LongDescription = inspectedClass.LongDescription.Replace(oldQualifiedName, newQualifiedName);
-                        inspectedClass.Remarks = inspectedClass.Remarks.Replace(oldQualifiedName, newQualifiedName);
-                        inspectedClass.Syntax = inspectedClass.Syntax.Replace(oldQualifiedName, newQualifiedName);
-                        inspectedClass.ShortDescription = inspectedClass.ShortDescription.Replace(oldQualifiedName, newQualifiedName);
+                        inspectedClass.LongDescription = ReplaceName(inspectedClass.LongDescription, oldQualifiedName, newQualifiedName);
+                        inspectedClass.Remarks = ReplaceName(inspectedClass.Remarks, oldQualifiedName, newQualifiedName);
+                        inspectedClass.Syntax = ReplaceName(inspectedClass.Syntax, oldQualifiedName, newQualifiedName);
+                        inspectedClass.ShortDescription = ReplaceName(inspectedClass.ShortDescription, oldQualifiedName, newQualifiedName);
                         break;
                     case ObjectType.DataMember:
                         XDataMember inspectedDataMember = current as XDataMember;
-                        inspectedDataMember.LongDescription = inspectedDataMember.LongDescription.Replace(oldQualifiedName, newQualifiedName);
-                        inspectedDataMember.Remarks = inspectedDataMember.Remarks.Replace(oldQualifiedName, newQualifiedName);
-                        inspectedDataMember.Syntax = inspectedDataMember.Syntax.Replace(oldQualifiedName, newQualifiedName);
-                        inspectedDataMember.ShortDescription = inspectedDataMember.ShortDescription.Replace(oldQualifiedName, newQualifiedName);
+                        inspectedDataMember.LongDescription = ReplaceName(inspectedDataMember.LongDescription, oldQualifiedName, newQualifiedName);
+                        inspectedDataMember.Remarks = ReplaceName(inspectedDataMember.Remarks, oldQualifiedName, newQualifiedName);
+                        inspectedDataMember.Syntax = ReplaceName(inspectedDataMember.Syntax, oldQualifiedName, newQualifiedName);
+                        inspectedDataMember.ShortDescription = ReplaceName(inspectedDataMember.ShortDescription, oldQualifiedName, newQualifiedName);
                         break;
                     case ObjectType.Namespace:
                         XNamespace inspectedNamespace = current as XNamespace;
-                        inspectedNamespace.LongDescription = inspectedNamespace.LongDescription.Replace(oldQualifiedName, newQualifiedName);
-                        inspectedNamespace.Remarks = inspectedNamespace.Remarks.Replace(oldQualifiedName, newQualifiedName);
-                        inspectedNamespace.ShortDescription = inspectedNamespace.ShortDescription.Replace(oldQualifiedName, newQualifiedName);
+                        inspectedNamespace.LongDescription = ReplaceName(inspectedNamespace.LongDescription, oldQualifiedName, newQualifiedName);
+                        inspectedNamespace.Remarks = ReplaceName(inspectedNamespace.Remarks, oldQualifiedName, newQualifiedName);
+                        inspectedNamespace.ShortDescription = ReplaceName(inspectedNamespace.ShortDescription, oldQualifiedName, newQualifiedName);
                         break;
                     case ObjectType.Function:
                         XFunction inspectedFunction = current as XFunction;
-                        inspectedFunction.LongDescription = inspectedFunction.LongDescription.Replace(oldQualifiedName, newQualifiedName);
-                        inspectedFunction.Remarks = inspectedFunction.Remarks.Replace(oldQualifiedName, newQualifiedName);
-                        inspectedFunction.Syntax = inspectedFunction.Syntax.Replace(oldQualifiedName, newQualifiedName);
-                        inspectedFunction.ShortDescription = inspectedFunction.ShortDescription.Replace(oldQualifiedName, newQualifiedName);
+                        inspectedFunction.LongDescription = ReplaceName(inspectedFunction.LongDescription, oldQualifiedName, newQualifiedName);
+                        inspectedFunction.Remarks = ReplaceName(inspectedFunction.Remarks, oldQualifiedName, newQualifiedName);
+                        inspectedFunction.Syntax = ReplaceName(inspectedFunction.Syntax, oldQualifiedName, newQualifiedName);
+                        inspectedFunction.ShortDescription = ReplaceName(inspectedFunction.ShortDescription, oldQualifiedName, newQualifiedName);
                         XIterator<XParameter> pItr = inspectedFunction.Parameters.CreateIterator();
                         while (pItr.Next())
                         {
-                            pItr.Item.Description = pItr.Item.Description.Replace(oldQualifiedName, newQualifiedName);
+                            pItr.Item.Description = ReplaceName(pItr.Item.Description, oldQualifiedName, newQualifiedName);
                         }
                         XParameter retParam = inspectedFunction.ReturnParameter;
-                        if (retParam != null) retParam.Description = retParam.Description.Replace(oldQualifiedName, newQualifiedName);
+                        if (retParam != null) retParam.Description = ReplaceName(retParam.Description, oldQualifiedName, newQualifiedName);
 
                         // Exception links in functions can only name classes, so they are
                         // rewritten only when the renamed item is a class.
@@ -1229,7 +1237,7 @@ namespace PelneRel.XComment.Core
                             XIterator<XSeeAlsoLink> exItr = inspectedFunction.Exceptions.CreateIterator();
                             while (exItr.Next())
                             {
-                                exItr.Item.Link = exItr.Item.Link.Replace(oldQualifiedName, newQualifiedName);
+                                exItr.Item.Link = ReplaceName(exItr.Item.Link, oldQualifiedName, newQualifiedName);
                             }
                         }
                         break;
@@ -1238,6 +1246,11 @@ namespace PelneRel.XComment.Core
                         throw new Exception(String.Format("Undefined node type! {0} - {1}", oldQualifiedName, newQualifiedName));
                 }
             }
+        }
+
+        private static System.String ReplaceName(System.String text, System.String oldName, System.String newName)
+        {
+            return Regex.Replace(text, @"(?<!\w)" + Regex.Escape(oldName) + @"(?!\w)", newName.Replace("$", "$$"));
         }
         #endregion Modifer Functions
         #region IComparer Methods
