@@ -79,8 +79,10 @@ namespace PelneRel.XComment.Core
                 XTemplateParameter param = source as XTemplateParameter;
                 Name = param.Name;
                 // Reading IsSpecifierTypeName from a source without the attribute throws, so
-                // copying needs it to be set.
-                IsSpecifierTypeName = param.IsSpecifierTypeName;
+                // the raw attribute is copied only when it holds a valid value.
+                bool isSpecifier;
+                if (bool.TryParse(param.GetAttributeValue(Attributes.IsSpecifierTypeName), out isSpecifier))
+                    IsSpecifierTypeName = isSpecifier;
                 TypeName = param.TypeName;
                 DefaultTypeName = param.DefaultTypeName;
                 Description = param.Description;
