@@ -259,13 +259,13 @@ namespace PelneRel.XComment.Document
                                 this.docGenState, "Copying CHM project and TOC files!", false);
                         }
 
-                        // Both paths are joined by plain concatenation, so chmProjectNTOCPath
+                        // The target path is joined by plain concatenation, so chmProjectNTOCPath
                         // needs a trailing separator. project.hhp and toc.hhc are expected to
                         // exist in the workspace. Existing copies are overwritten.
                         File.Copy(
-                            this.workspacePath + "project.hhp", this.chmProjectNTOCPath + "project.hhp", true);
+                            Path.Combine(this.workspacePath, "project.hhp"), this.chmProjectNTOCPath + "project.hhp", true);
                         File.Copy(
-                            this.workspacePath + "toc.hhc", this.chmProjectNTOCPath + "toc.hhc", true);
+                            Path.Combine(this.workspacePath, "toc.hhc"), this.chmProjectNTOCPath + "toc.hhc", true);
 
                         if (this.OnDocumentGenerateStateChange != null)
                         {
