@@ -515,9 +515,11 @@ namespace PelneRel.XComment.HelpResources
             if (!Directory.Exists(folderPath))
                 return;
 
-            // Paths are built by plain string concatenation, not Path.Combine, so folderPath must
-            // already end with a separator. For example, "C:\out\" gives "C:\out\images\", while
-            // "C:\out" gives "C:\outimages\", a sibling folder.
+            // Paths are built by plain string concatenation, not Path.Combine, so a separator is
+            // appended to folderPath when it does not already end with one. For example, both
+            // "C:\out\" and "C:\out" give "C:\out\images\".
+            if (!folderPath.EndsWith(Path.DirectorySeparatorChar.ToString()) && !folderPath.EndsWith(Path.AltDirectorySeparatorChar.ToString()))
+                folderPath += Path.DirectorySeparatorChar;
             if (!Directory.Exists(folderPath + HelpResources.Constants.ImagesFolder))
                 Directory.CreateDirectory(folderPath + HelpResources.Constants.ImagesFolder);
 
