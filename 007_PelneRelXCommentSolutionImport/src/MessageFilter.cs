@@ -53,8 +53,8 @@ namespace PelneRel.XComment.SolutionImport
                 //Return indicated of milliseconds to for retry
                 return 101;
             }
-            // Any value from 0 up to 99 makes COM retry the call at once.
-            return 99;
+            // A negative value tells COM to cancel the call.
+            return -1;
         }
 
         // Flow control.
