@@ -168,7 +168,14 @@ namespace PelneRel.XComment.SolutionImport
                 return;
             }
 
-            parseAsyncDelegate.EndInvoke(ar);
+            try
+            {
+                parseAsyncDelegate.EndInvoke(ar);
+            }
+            catch (Exception ex)
+            {
+                OnErrorInvoker(ex, "Error occured while parsing solution!");
+            }
 
             parseProgress = null;
 
@@ -234,7 +241,7 @@ namespace PelneRel.XComment.SolutionImport
             }
 
             // A name without scope belongs directly to the project.
-            if (masterName == fullName)
+            if (masterName == fullNameTidied)
             {
                 return currentProject;
             }
