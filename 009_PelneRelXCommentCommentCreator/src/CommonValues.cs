@@ -236,6 +236,8 @@ namespace PelneRel.XComment.CommentCreator
             switch (type)
             {
                 case ObjectType.Class :
+                        this.ACCControl.Enabled = true;
+                        this.lblAssembly.Enabled = this.txbAssembly.Enabled = true;
                         this.ACCControl.Edit();
                         this.AttrEditorClass.Edit();
                         // New does not hide the editors for the other types. ShowSpecificItems
