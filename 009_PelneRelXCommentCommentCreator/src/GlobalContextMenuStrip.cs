@@ -357,7 +357,6 @@ namespace PelneRel.XComment.CommentCreator
 
                 String pasteText = Clipboard.GetText();
                 int selectionStart = RichText.SelectionStart;
-                int selectionLen = RichText.SelectionLength;
                 int selectionEnd = RichText.SelectionStart + RichText.SelectionLength;
                 
                 // In an empty editor, the pasted text becomes the whole content and the caret goes
@@ -386,7 +385,7 @@ namespace PelneRel.XComment.CommentCreator
 
                 RichText.Text = newText;
                 RichText.SelectionStart = selectionStart;
-                RichText.SelectionLength = selectionLen + pasteText.Length;
+                RichText.SelectionLength = pasteText.Length;
             }
         }
 
@@ -601,7 +600,7 @@ namespace PelneRel.XComment.CommentCreator
             }
             else
             {
-                ToolStripMenuItem xMenuParent = menuReferences[item.Parent.QualifiedName];
+                ToolStripMenuItem xMenuParent = xItem.OwnerItem as ToolStripMenuItem ?? menuReferences[item.Parent.QualifiedName];
                 xMenuParent.DropDownItems.Remove(xItem);
             }
 
