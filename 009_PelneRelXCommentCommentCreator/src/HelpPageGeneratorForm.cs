@@ -128,9 +128,9 @@ namespace PelneRel.XComment.CommentCreator
             {
                 // Each message ends up on its own line. A newline is added only when the message
                 // has none.
-                txbLog.Text += message;
+                txbLog.Text += message.Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
                 if (!message.EndsWith("\n"))
-                    txbLog.Text += "\n";
+                    txbLog.Text += Environment.NewLine;
             }
         }
         #endregion
@@ -143,8 +143,8 @@ namespace PelneRel.XComment.CommentCreator
         /// <param name="progressType">Indicates if the value is the max. value (total operation) or page generation complete notification</param>
         int value = 0;
         /// <summary>
-        /// These fields keep their values between runs. Only btnGenerate_Click resets the progress
-        /// bar itself, not these counters.
+        /// These fields keep their values between runs. btnGenerate_Click resets them together
+        /// with the progress bar.
         /// </summary>
         int maxValue = 0;
         /// <summary>
@@ -276,6 +276,10 @@ namespace PelneRel.XComment.CommentCreator
                             MessageBoxButtons.OK,
                             MessageBoxIcon.None);
                     EnableUIObjectInvoker(this.btnGenerate, true);
+                    EnableUIObjectInvoker(this.btnSelectHHCFile, true);
+                    EnableUIObjectInvoker(this.btnSelectOutputCHMFile, true);
+                    EnableUIObjectInvoker(this.btnSelectTargetFolder, true);
+                    EnableUIObjectInvoker(this.btnSelectXslStyleSheetFile, !this.rdbDefaultXSLSheetResource.Checked);
                     SetCloseButtonText("&Close");
                     // Clearing the generator lets the close button close the form again and lets
                     // the select buttons open their dialogs again. Those handlers return early
@@ -295,6 +299,10 @@ namespace PelneRel.XComment.CommentCreator
                         MessageLogger(stateMessage);
 
                     EnableUIObjectInvoker(this.btnGenerate, true);
+                    EnableUIObjectInvoker(this.btnSelectHHCFile, true);
+                    EnableUIObjectInvoker(this.btnSelectOutputCHMFile, true);
+                    EnableUIObjectInvoker(this.btnSelectTargetFolder, true);
+                    EnableUIObjectInvoker(this.btnSelectXslStyleSheetFile, !this.rdbDefaultXSLSheetResource.Checked);
                     SetCloseButtonText("&Close");
                     this.docGenerator = null;
                     break;
@@ -307,6 +315,10 @@ namespace PelneRel.XComment.CommentCreator
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
                     EnableUIObjectInvoker(this.btnGenerate, true);
+                    EnableUIObjectInvoker(this.btnSelectHHCFile, true);
+                    EnableUIObjectInvoker(this.btnSelectOutputCHMFile, true);
+                    EnableUIObjectInvoker(this.btnSelectTargetFolder, true);
+                    EnableUIObjectInvoker(this.btnSelectXslStyleSheetFile, !this.rdbDefaultXSLSheetResource.Checked);
                     SetCloseButtonText("&Close");
                     this.docGenerator = null;
                     break;
@@ -371,6 +383,8 @@ namespace PelneRel.XComment.CommentCreator
         {
             //Clear progress bar and resutl text box
             this.pbGeneration.Value = 0;
+            this.value = 0;
+            this.maxValue = 0;
             this.txbLog.Text = string.Empty;
             // With no nodes loaded there is nothing to document, so the run stops before the
             // workspace folder is touched.
