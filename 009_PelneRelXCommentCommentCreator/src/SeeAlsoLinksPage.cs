@@ -132,7 +132,7 @@ namespace PelneRel.XComment.CommentCreator
         {
             if (this.item != null)
             {
-                this.InitializeLinkTable(true, this.item.SeeAlsoLinks);
+                this.InitializeLinkTable(true, null);
                 return;
             }
         }
