@@ -645,10 +645,14 @@ namespace PelneRel.XComment.CommentCreator
                     {
                         solImporter.StopParsing();
                         this.SetLabelTextInvoker(this.lbProcess, "canceling parse...");
-                        // This blocks the UI thread until the parser signals that its handlers
-                        // have stopped.
-                        solImporter.WaitOne(); // waiting until handlers are stopped properly.
-                        solImporter.Dispose();
+                        // A pool thread waits until the parser signals that its handlers have
+                        // stopped, so the UI thread stays free for their calls.
+                        SolutionImporter stopping = solImporter;
+                        ThreadPool.QueueUserWorkItem(delegate(object state)
+                        {
+                            stopping.WaitOne(); // waiting until handlers are stopped properly.
+                            stopping.Dispose();
+                        });
                     }
                     e.Cancel = true;
                     return;
@@ -1103,8 +1107,7 @@ namespace PelneRel.XComment.CommentCreator
                 // The parser assembly is loaded by path. The importer type is then created from
                 // that assembly by its full type name.
                 Assembly asm = Assembly.LoadFile(vsSolutionParserLocation);
-                ObjectHandle parserHandle = Activator.CreateInstance(asm.FullName, "PelneRel.XComment.SolutionImport.VSSolutionImporter");
-                this.solImporter = parserHandle.Unwrap() as SolutionImporter;
+                this.solImporter = asm.CreateInstance("PelneRel.XComment.SolutionImport.VSSolutionImporter") as SolutionImporter;
 
                 // These events are raised from the parser's work. The handlers marshal to the UI
                 // thread through the invokers.
