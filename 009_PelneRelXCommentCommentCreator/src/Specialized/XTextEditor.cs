@@ -192,8 +192,8 @@ namespace PelneRel.XComment.CommentCreator.Specialized
                 try
                 {
                     // GetTempFileName creates an empty file. It is renamed to carry the extension,
-                    // and after a failure the leftover file is deleted and the loop tries again.
-                    // The loop keeps retrying for as long as the calls fail.
+                    // and after a failed rename the leftover file is deleted and the loop tries again.
+                    // If no temp file could be created, the error is passed on to the caller.
                     tempWebFileName = Path.GetTempFileName();
                     File.Move( tempWebFileName, tempWebFileName + extension );
                     tempWebFileName = tempWebFileName + extension;
@@ -204,6 +204,10 @@ namespace PelneRel.XComment.CommentCreator.Specialized
                     if ( File.Exists( tempWebFileName ) )
                     {
                         File.Delete( tempWebFileName );
+                    }
+                    else
+                    {
+                        throw;
                     }
                 }
             }
