@@ -183,7 +183,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             int lastSelectionLength = this.SelectionLength;
             try{
                 // Initialize.
-			    base.Text = text.Trim();
+			    base.Text = text;
 			    if (string.IsNullOrEmpty(text.Trim()))
 				    return;
 			
@@ -191,7 +191,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
 			    try {
 				    document = new XmlDocument();
 				    document.XmlResolver = null;
-				    // Text that is not well-formed XML is left uncoloured but still trimmed. The
+				    // Text that is not well-formed XML is left uncoloured. The
 				    // parsed document is used only as this check.
 				    document.LoadXml(text);
 			    } catch {
@@ -393,9 +393,8 @@ namespace PelneRel.XComment.CommentCreator.Specialized
 
                     this.Text = newS;
                     this.SelectionStart = selectionST;
-                    // Selection length adds the old selection length to the pasted length, so with
-                    // a non-empty replaced selection it reaches past the pasted text.
-                    this.SelectionLength = selectionLn + clipboardTxt.Length;
+                    // The pasted text is left selected.
+                    this.SelectionLength = clipboardTxt.Length;
                 }
             }
         }
