@@ -420,7 +420,11 @@ namespace PelneRel.XComment.CommentCreator
                     (item as IXContainerNode).Children.Values.CopyTo(children, 0);
 
                     foreach (IXBasicInfo child in children)
-                        CloneRecursive(child, child.QualifiedName, child.QualifiedName.Replace(childOldQN, childNewQN));
+                    {
+                        topExc = CloneRecursive(child, child.QualifiedName, child.QualifiedName.Replace(childOldQN, childNewQN));
+                        if (topExc != null)
+                            return topExc;
+                    }
                 }
 
                 topExc = null;
