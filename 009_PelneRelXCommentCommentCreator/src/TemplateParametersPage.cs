@@ -143,9 +143,9 @@ namespace PelneRel.XComment.CommentCreator
             {
                 DecorateGrid(0);
             }
-            else DecorateGrid(source == null ? 0 : source.Count);
-            // When empty is true, the grid keeps its size but the data rows are left without
-            // cells. LoadItemsFrom and Clear pass true to get a grid with no parameter rows.
+            else DecorateGrid(empty ? 0 : source.Count);
+            // When empty is true, the grid is rebuilt with only the header row and no data
+            // rows. LoadItemsFrom and Clear pass true to get a grid with no parameter rows.
             if (!empty && source != null)
             {
                 int i = 0;
@@ -348,8 +348,8 @@ namespace PelneRel.XComment.CommentCreator
             if (this.item == null || (this.item.Type != ObjectType.Class && this.item.Type != ObjectType.Function))
                 return;
             
-            // Passing true rebuilds the grid to the item's parameter count but leaves the
-            // parameter rows without cells.
+            // Passing true rebuilds the grid with only its header row and no parameter
+            // rows.
             if (this.item is XClass)
                 InitializeParameterTable(true, (this.item as XClass).TemplateParameters);
             else if (this.item is XFunction)
