@@ -376,6 +376,7 @@ namespace PelneRel.XComment.CommentCreator
 				// keeps the returned one so later edits go to the stored item. The result flag is
 				// not checked.
 				item = XInstanceManager.Instance.AddNewItem(item, out result);
+				xCommonValues.Item = xOptionalValues.Item = item;
 				this.Text = item.Name + " { " + item.QualifiedName + " }";
 
 				btnEditReload.Text = "&Reload";
