@@ -523,7 +523,7 @@ namespace PelneRel.XComment.SolutionImport
 					{
 						// A base class is stored as "Name,<class prefix>FullName". Duplicates are
 						// skipped, so repeated Assign calls do not grow the list.
-						string inheritedClass = (vcBase.Class as VCCodeClass).Name + "," + EnumerationConverter.GetPrefixName(ObjectType.Class) + vcBase.Class.FullName;
+						string inheritedClass = vcBase.Class.Name + "," + EnumerationConverter.GetPrefixName(ObjectType.Class) + vcBase.Class.FullName;
 						if (!inheritedClasses.Contains(inheritedClass))
 							inheritedClasses.Add(inheritedClass);
 					}
@@ -565,7 +565,7 @@ namespace PelneRel.XComment.SolutionImport
 					VCCodeBase vcBase = cBase as VCCodeBase;
 					if (vcBase.Class != null)
 					{
-						string inheritedClass = (vcBase.Class as VCCodeClass).Name + "," + EnumerationConverter.GetPrefixName(ObjectType.Class) + vcBase.Class.FullName;
+						string inheritedClass = vcBase.Class.Name + "," + EnumerationConverter.GetPrefixName(ObjectType.Class) + vcBase.Class.FullName;
 						if (!inheritedClasses.Contains(inheritedClass))
 							inheritedClasses.Add(inheritedClass);
 					}
