@@ -186,7 +186,7 @@ namespace PelneRel.XComment.CommentCreator
             if (item == null || item.Type != ObjectType.Function)
                 return;
 
-            InitializeLinkTable(true);
+            InitializeLinkTable(true, null);
         }
 
         #region BasePage Members
