@@ -129,8 +129,14 @@ namespace PelneRel.XComment.Tests
         {
             AddTree();
             IXBasicInfo c = Repo.Nodes["class#N::C"];
+            XNamespace n = (XNamespace)Repo.Nodes["namespace#N"];
+            n.LongDescription = "$class#N::C$C$ and $class#N::CX$CX$";
             Assert.ThrowsAny<Exception>(() => Repo.RenameItem(c, "class#N::C", "namespace#N"));
+            // a nested item may not leave its parent for the root
+            Assert.ThrowsAny<Exception>(() => Repo.RenameItem(c, "class#N::C", "class#D"));
             Repo.RenameItem(c, "class#N::C", "class#N::D");
+            // only whole occurrences of the old name are rewritten
+            Assert.Equal("$class#N::D$C$ and $class#N::CX$CX$", n.LongDescription);
             Repo.RenameItem(Repo.Nodes[Function], Function, "function#N::D::f( int, double = 0.5 ) const");
             Repo.RenameItem(Repo.Nodes["datamember#N::C::m"], "datamember#N::C::m", "datamember#N::D::m");
             Assert.Equal("class#N::D", Repo.FunctionOverloadMaster("functionoverload#N::D::f"));
