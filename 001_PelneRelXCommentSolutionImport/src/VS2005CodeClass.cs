@@ -134,8 +134,8 @@ namespace PelneRel.XComment.SolutionImport
                 if (this.hasTemplateParameters)
                 {
                     strRet += "<";
-                    foreach (string tmpto in this.templateParameters)
-                        strRet += tmpto + ", ";
+                    foreach (string templateParameter in this.templateParameters)
+                        strRet += templateParameter + ", ";
                     // Trim removes the trailing space and TrimEnd the final comma; with no
                     // parameters the result ends in "<>".
                     strRet = strRet.Trim().TrimEnd(',') + ">";

@@ -22,8 +22,8 @@ namespace PelneRel.XComment.SolutionImport
             this.inputParameters = new List<CodeParameter>();
             for (int i = 1, c = item.Parameters.Count; i <= c; i++)
             {
-                VCCodeParameter vcfm = item.Parameters.Item(i) as VCCodeParameter;
-                this.inputParameters.Add(new VS2005CodeParameter(vcfm));
+                VCCodeParameter vcParameter = item.Parameters.Item(i) as VCCodeParameter;
+                this.inputParameters.Add(new VS2005CodeParameter(vcParameter));
             }
             this.declerationText = item.DeclarationText;
             this.displayName = item.DisplayName;
@@ -72,8 +72,8 @@ namespace PelneRel.XComment.SolutionImport
                 this.inputParameters.Clear();
                 for (int i = 1, c = item.Parameters.Count; i <= c; i++)
                 {
-                    VCCodeParameter vcfm = item.Parameters.Item(i) as VCCodeParameter;
-                    this.inputParameters.Add(new VS2005CodeParameter(vcfm));
+                    VCCodeParameter vcParameter = item.Parameters.Item(i) as VCCodeParameter;
+                    this.inputParameters.Add(new VS2005CodeParameter(vcParameter));
                 }
             }
             if (!string.IsNullOrEmpty(item.DeclarationText))
@@ -111,13 +111,13 @@ namespace PelneRel.XComment.SolutionImport
             List<string[]> parameters = new List<string[]>();
             for (int i = 1, c = fn.Parameters.Count; i <= c; i++)
             {
-                VCCodeParameter vcfm = fn.Parameters.Item(i) as VCCodeParameter;
+                VCCodeParameter vcParameter = fn.Parameters.Item(i) as VCCodeParameter;
                 string[] mysParam = new string[3];
 
-                mysParam[0] = vcfm.Name;
-                mysParam[1] = vcfm.TypeString;
-                mysParam[2] = vcfm.DefaultExpression == null ? 
-                    string.Empty : vcfm.DefaultExpression.ToString();
+                mysParam[0] = vcParameter.Name;
+                mysParam[1] = vcParameter.TypeString;
+                mysParam[2] = vcParameter.DefaultExpression == null ? 
+                    string.Empty : vcParameter.DefaultExpression.ToString();
                 parameters.Add(mysParam);
             }
             return XFunction.GenerateFunctionWholeName(fn.Name, parameters, new List<string>(),

@@ -67,9 +67,7 @@ namespace PelneRel.XComment.SolutionImport
         protected override void CreateNewVSInstance()
         {
             // CreateObject starts the server registered for the ProgID and throws if there is none.
-            object activatedInstance = new object();
-            activatedInstance = Microsoft.VisualBasic.Interaction.CreateObject("VisualStudio.DTE.8.0");
-            this.application = (DTE2)activatedInstance;
+            this.application = (DTE2)Microsoft.VisualBasic.Interaction.CreateObject("VisualStudio.DTE.8.0");
         }
 
         /// <summary>
@@ -184,11 +182,11 @@ namespace PelneRel.XComment.SolutionImport
             this.lastProcessedItem = vcNamespace.FullName;
             if (!justCount)
             {
-                string fullmame = vcNamespace.FullName;
-                string key = EnumerationConverter.GetPrefixName(ObjectType.Namespace) + fullmame;
+                string fullname = vcNamespace.FullName;
+                string key = EnumerationConverter.GetPrefixName(ObjectType.Namespace) + fullname;
                 // The parent is looked up by full name, so the parent must already be in the tree.
                 // Namespaces are therefore added before their children are visited.
-                ICodeObject master = this.GetMaster(fullmame);
+                ICodeObject master = this.GetMaster(fullname);
                 if (master == null)
                     throw new ParseException(this.lastProcessedItem, new Exception("Item master is null or " +
                         "couldnot be found!"));

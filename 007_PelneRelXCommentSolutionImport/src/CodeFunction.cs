@@ -98,7 +98,7 @@ namespace PelneRel.XComment.SolutionImport
         /// </summary>
         public virtual string WholeName
         {
-            get { return Core.XFunction.GenerateFunctionWholeName(name, Common.ExtractParameters(this), new List<string>(), (attributes & 64) == 64); }
+            get { return Core.XFunction.GenerateFunctionWholeName(name, Common.ExtractParameters(this), new List<string>(), (attributes & (int)Core.FunctionAttributes.Constant) == (int)Core.FunctionAttributes.Constant); }
         }
 
         public CodeObjectTypes CodeObjectType

@@ -98,9 +98,9 @@ namespace PelneRel.XComment.SolutionImport
                 SetProgressBarValue(ProgressValueTypes.Count, 0, true);
             }
 
-            ParseSolutionDelegate ParseAsyncDelegate = new ParseSolutionDelegate(ParseSolution);
+            ParseSolutionDelegate parseAsyncDelegate = new ParseSolutionDelegate(ParseSolution);
             // The delegate is passed as state so EndParseSolution can call EndInvoke on it.
-            parseProgress = ParseAsyncDelegate.BeginInvoke(projectName, new AsyncCallback(EndParseSolution), ParseAsyncDelegate);
+            parseProgress = parseAsyncDelegate.BeginInvoke(projectName, new AsyncCallback(EndParseSolution), parseAsyncDelegate);
             return true;
         }
 

@@ -102,8 +102,7 @@ namespace PelneRel.XComment.SolutionImport
 		{
 			// This ProgID selects the 2003 development environment. Its absence on the machine
 			// surfaces as a failure of CreateObject here.
-			object obj = Microsoft.VisualBasic.Interaction.CreateObject("VisualStudio.DTE.7.1");
-			this.application = (DTE)obj;
+			this.application = (DTE)Microsoft.VisualBasic.Interaction.CreateObject("VisualStudio.DTE.7.1");
 		}
 
 		/// <summary>
@@ -188,8 +187,7 @@ namespace PelneRel.XComment.SolutionImport
 			if (parseState != ParseStates.Ongoing)
 				throw new ParseCancelException();
 
-			CodeModel codeModel = proj.CodeModel;
-			VCCodeModel model = codeModel as VCCodeModel;
+			VCCodeModel model = proj.CodeModel as VCCodeModel;
 
 			VCCodeNamespace member;
 			for (int i = 1, c = model.Namespaces.Count; i <= c; i++)
@@ -229,16 +227,16 @@ namespace PelneRel.XComment.SolutionImport
 					// parse, which is reported with the item's name.
 					throw new ParseException(lastProcessedItem, new Exception("Item master is null or couldnot be found!"));
 				}
-				SortedDictionary<string, CodeNamespace> classScope = null;
+				SortedDictionary<string, CodeNamespace> namespaceScope = null;
 				if (master.CodeObjectType == CodeObjectTypes.Project)
 				{
 					VS2003CodeProject m = master as VS2003CodeProject;
-					classScope = m.Namespaces;
+					namespaceScope = m.Namespaces;
 				}
 				else if (master.CodeObjectType == CodeObjectTypes.Namespace)
 				{
 					VS2003CodeNamespace m = master as VS2003CodeNamespace;
-					classScope = m.Namespaces;
+					namespaceScope = m.Namespaces;
 				}
 				else
 				{
@@ -247,14 +245,14 @@ namespace PelneRel.XComment.SolutionImport
 					// under a class. Any other master type aborts the parse.
 					throw new ParseException(lastProcessedItem, new Exception("Item master is undefined!"));
 				}
-				if (null != classScope)
+				if (null != namespaceScope)
 				{
 					// Unlike the other item kinds, an existing namespace is left as is, with no
 					// Assign call. The first instance found wins, and later occurrences only add
 					// their children.
-					if (!classScope.ContainsKey(hashItem))
+					if (!namespaceScope.ContainsKey(hashItem))
 					{
-						classScope.Add(hashItem, new VS2003CodeNamespace(vcNamespace, master));
+						namespaceScope.Add(hashItem, new VS2003CodeNamespace(vcNamespace, master));
 					}
 				}
 			}
@@ -345,11 +343,11 @@ namespace PelneRel.XComment.SolutionImport
 				ParseFunction(cFunction, justCount);
 			}
 
-			VCCodeVariable cVariables;
+			VCCodeVariable cVariable;
 			for (int i = 1, c = vcClass.Variables.Count; i <= c; i++)
 			{
-				cVariables = vcClass.Variables.Item(i) as VCCodeVariable;
-				ParseDataMember(cVariables, justCount);
+				cVariable = vcClass.Variables.Item(i) as VCCodeVariable;
+				ParseDataMember(cVariable, justCount);
 			}
 		}
 
@@ -635,18 +633,18 @@ namespace PelneRel.XComment.SolutionImport
 			this.declerationText = item.DeclarationText;
 			this.displayName = item.DisplayName;
 
-			// Bit flags for the function's qualifiers: 64 const, 8 virtual, 128 template, 1 static
-			// (IsShared). Example: a const virtual function gets 64 | 8 = 72. Data members use a
-			// different scheme below, so the same bit can mean different things per member kind.
+			// Bit flags for the function's qualifiers, static standing for IsShared. Example: a const
+			// virtual function gets Constant | Virtual = 72. Data members use DataMemberAttributes
+			// below, so the same bit can mean different things per member kind.
 			attributes = 0;
 			if (item.IsConstant)
-				attributes |= 64;
+				attributes |= (int)FunctionAttributes.Constant;
 			if (item.IsVirtual)
-				attributes |= 8;
+				attributes |= (int)FunctionAttributes.Virtual;
 			if (item.IsTemplate)
-				attributes |= 128;
+				attributes |= (int)FunctionAttributes.Template;
 			if (item.IsShared)
-				attributes |= 1;
+				attributes |= (int)FunctionAttributes.Static;
 			// The return type is taken as the declaration text before the first occurrence of the
 			// function name. Example: "int GetCount() const" with name "GetCount" gives "int". If
 			// the name is not found, the whole declaration text is kept.
@@ -694,13 +692,13 @@ namespace PelneRel.XComment.SolutionImport
 				this.displayName = item.DisplayName;
 			this.attributes = 0;
 			if (item.IsConstant)
-				this.attributes |= 64;
+				this.attributes |= (int)FunctionAttributes.Constant;
 			if (item.IsVirtual)
-				this.attributes |= 8;
+				this.attributes |= (int)FunctionAttributes.Virtual;
 			if (item.IsTemplate)
-				this.attributes |= 128;
+				this.attributes |= (int)FunctionAttributes.Template;
 			if (item.IsShared)
-				this.attributes |= 1;
+				this.attributes |= (int)FunctionAttributes.Static;
 			returnParam = declerationText;
 			if (returnParam.IndexOf(name) >= 0)
 				returnParam = returnParam.Substring(0, returnParam.IndexOf(name)).Trim();
@@ -735,13 +733,13 @@ namespace PelneRel.XComment.SolutionImport
 		{
 			get
 			{
-				string fullName = string.Empty;
+				string wholeName = string.Empty;
 				// The function's stored name already has its parameter list, so this gives for
 				// example "N::C::F(int a)".
 				if (master != null)
-					fullName = master.WholeName + "::";
-				fullName += this.fullName;
-				return fullName;
+					wholeName = master.WholeName + "::";
+				wholeName += this.fullName;
+				return wholeName;
 			}
 		}
 	}
@@ -827,11 +825,11 @@ namespace PelneRel.XComment.SolutionImport
 			this.name = item.Name;
 			this.access = VSSolutionImporter.GetAccessModifier(item.Access);
 			this.attributes = 0;
-			// Data member flags: 2 const, 1 static (IsShared).
+			// Data member flags, static standing for IsShared.
 			if (item.IsConstant)
-				this.attributes |= 2;
+				this.attributes |= (int)DataMemberAttributes.Constant;
 			if (item.IsShared)
-				this.attributes |= 1;
+				this.attributes |= (int)DataMemberAttributes.Static;
 		}
 
 		/// <summary>
@@ -853,9 +851,9 @@ namespace PelneRel.XComment.SolutionImport
 			this.access = VSSolutionImporter.GetAccessModifier(item.Access);
 			this.attributes = 0;
 			if (item.IsConstant)
-				this.attributes |= 2;
+				this.attributes |= (int)DataMemberAttributes.Constant;
 			if (item.IsShared)
-				this.attributes |= 1;
+				this.attributes |= (int)DataMemberAttributes.Static;
 		}
 
 		public override string WholeName
