@@ -287,8 +287,7 @@ namespace PelneRel.XComment.Core
             // Reflection runs on every call. An undefined numeric value of Tags has no member, so
             // inf[0] throws.
             System.Reflection.MemberInfo[] inf = typeof(Tags).GetMember(obj.ToString());
-            object[] oi = inf[0].GetCustomAttributes(typeof(Tag), false);
-            Tag[] info = (Tag[])oi;
+            Tag[] info = (Tag[])inf[0].GetCustomAttributes(typeof(Tag), false);
             if (info.Length > 0)
             {
                 return info[0].Value;

@@ -455,7 +455,7 @@ namespace PelneRel.XComment.Core
 			
 			XClass cls = null;
 			
-			IXBasicInfo anbf = null;
+			IXBasicInfo found = null;
 			
 			while (it.Next())
 			{
@@ -471,10 +471,10 @@ namespace PelneRel.XComment.Core
 					{
 						// Recursion has no visited set, so a cycle in base class links would never
 						// end.
-						anbf = cls.FindVirtualOverridenFunction(overridenFunctionName, true);
-						if (anbf != null)
+						found = cls.FindVirtualOverridenFunction(overridenFunctionName, true);
+						if (found != null)
 						{
-							return anbf;
+							return found;
 						}
 					}
 				}

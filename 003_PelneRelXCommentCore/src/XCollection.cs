@@ -120,8 +120,7 @@ namespace PelneRel.XComment.Core
             if (list == null)
                 return null;
 
-            XIterator<T> iterator = new XIterator<T>(list);
-            return iterator;
+            return new XIterator<T>(list);
         }
 
         /// <summary>

@@ -335,13 +335,13 @@ namespace PelneRel.XComment.Core
         public override XmlDocument Prepare()
         {
             var oroot = objectRoot;
-            var repCheck = Clone();
+            var retVal = Clone();
 
             try
             {
                 // While this swap is in place, every property reads and writes the clone; the
                 // finally block must put the original root back even on failure.
-                objectRoot = repCheck.DocumentElement;
+                objectRoot = retVal.DocumentElement;
 
                 base.Prepare();
                 XIterator<XSeeAlsoLink> xiterator = Exceptions.CreateIterator();
@@ -388,7 +388,7 @@ namespace PelneRel.XComment.Core
                 objectRoot = oroot;
             }
 
-            return repCheck;
+            return retVal;
         }
         public override ObjectType Type
         {

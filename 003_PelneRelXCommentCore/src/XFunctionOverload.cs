@@ -79,8 +79,8 @@ namespace PelneRel.XComment.Core
                 return;
 
             base.CloneInfo(source);
-            XFunctionOverload file = source as XFunctionOverload;
-            Functions.CopyFrom(file.Functions);
+            XFunctionOverload overload = source as XFunctionOverload;
+            Functions.CopyFrom(overload.Functions);
         }
     }
 }

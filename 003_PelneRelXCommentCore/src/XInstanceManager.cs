@@ -404,14 +404,12 @@ namespace PelneRel.XComment.Core
 
         internal int FunctionOverloadMemberCount(System.String functionOverloadQualifiedName)
         {
-            DataRow[] rows = TableSelect(this.dtFunctionTable, "FOQNAME", functionOverloadQualifiedName);
-            return rows.Length;
+            return TableSelect(this.dtFunctionTable, "FOQNAME", functionOverloadQualifiedName).Length;
         }
 
         internal int FunctionOverloadMemberCountwithFunctionQName(String functionQualifiedName)
         {
-            DataRow[] rows = TableSelect(this.dtFunctionTable, "FOQNAME", GenerateFunctionOverloadQualifiedName(functionQualifiedName));
-            return rows.Length;
+            return TableSelect(this.dtFunctionTable, "FOQNAME", GenerateFunctionOverloadQualifiedName(functionQualifiedName)).Length;
 
         }
 
@@ -653,7 +651,6 @@ namespace PelneRel.XComment.Core
                 return null;
             }
 
-            IXContainerNode requestedNode;
             foreach (System.String current in possibleParentNames)
             {
                 if (current.StartsWith(EnumerationConverter.GetPrefixName(ObjectType.Namespace)))
@@ -661,9 +658,7 @@ namespace PelneRel.XComment.Core
                     {
                         if (nodeList[current] is IXContainerNode)
                         {
-                            requestedNode = nodeList[current] as IXContainerNode;
-
-                            return requestedNode;
+                            return nodeList[current] as IXContainerNode;
                         }
                         else
                             throw new Exception("Master of given namespace is not a container node! Invalid tree!");
@@ -688,7 +683,6 @@ namespace PelneRel.XComment.Core
                 LOG(LoggingLevel.Debug, "Given item has no possible parent, Qualified Name is invalid probably or parent objects are missing: {0}", qualifiedName);
                 return null;
             }
-            IXContainerNode requestedNode;
             foreach (System.String current in possibleParentNames)
             {
                 // A namespace candidate is tried before a class candidate, so if both a namespace
@@ -698,9 +692,7 @@ namespace PelneRel.XComment.Core
                     {
                         if (nodeList[current] is IXContainerNode)
                         {
-                            requestedNode = nodeList[current] as IXContainerNode;
-
-                            return requestedNode;
+                            return nodeList[current] as IXContainerNode;
                         }
                         else
                             throw new Exception("Master of given class is not a container node! Invalid tree!");
@@ -710,9 +702,7 @@ namespace PelneRel.XComment.Core
                     {
                         if (nodeList[current] is IXContainerNode)
                         {
-                            requestedNode = nodeList[current] as IXContainerNode;
-
-                            return requestedNode;
+                            return nodeList[current] as IXContainerNode;
                         }
                         else
                             throw new Exception("Master of given class is not a container node! Invalid tree!");
@@ -737,7 +727,6 @@ namespace PelneRel.XComment.Core
                 LOG(LoggingLevel.Debug, "Given item has no possible parent, Qualified Name is invalid probably or parent objects are missing: {0}", qualifiedName);
                 return null;
             }
-            IXContainerNode requestedNode;
             foreach (System.String current in possibleParentNames)
             {
                 if (current.StartsWith(EnumerationConverter.GetPrefixName(ObjectType.Class)))
@@ -745,9 +734,7 @@ namespace PelneRel.XComment.Core
                     {
                         if (nodeList[current] is IXContainerNode)
                         {
-                            requestedNode = nodeList[current] as IXContainerNode;
-
-                            return requestedNode;
+                            return nodeList[current] as IXContainerNode;
                         }
                         else
                             throw new Exception("Master of given function or function overload is not a container node! Invalid tree!");
@@ -772,7 +759,6 @@ namespace PelneRel.XComment.Core
                 return null;
             }
 
-            IXContainerNode requestedNode;
             foreach (System.String current in possibleParentNames)
             {
                 if (current.StartsWith(EnumerationConverter.GetPrefixName(ObjectType.Class)))
@@ -780,9 +766,7 @@ namespace PelneRel.XComment.Core
                     {
                         if (nodeList[current] is IXContainerNode)
                         {
-                            requestedNode = nodeList[current] as IXContainerNode;
-
-                            return requestedNode;
+                            return nodeList[current] as IXContainerNode;
                         }
                         else
                             throw new Exception("Master of given data member is not a container node! Invalid tree!");
@@ -939,7 +923,7 @@ namespace PelneRel.XComment.Core
                     LOG(LoggingLevel.Debug, "Xml Content do not have Object Type attribute! Unrecognized Xml Content!");
                     return null;
                 }
-                ObjectType type = EnumerationConverter.GetObjectType((System.String)objectTypeAttr.Value, true);
+                ObjectType type = EnumerationConverter.GetObjectType(objectTypeAttr.Value, true);
 
                 // Unlike the object overload, which returns the existing node, a duplicate
                 // qualified name here is an error.
