@@ -209,9 +209,7 @@ namespace PelneRel.XComment.Document
                 break;
             }
 
-            string project = string.Format(HTMLResources.CHMProject, targetCHMFile, workspacePath, rootObject.Hash, title);
-            
-            return project;
+            return string.Format(HTMLResources.CHMProject, targetCHMFile, workspacePath, rootObject.Hash, title);
         }
 
         private void GenerateReqFiles()
@@ -264,15 +262,13 @@ namespace PelneRel.XComment.Document
 
             // Standard output is read to the end before WaitForExit; waiting first could block if
             // the compiler fills the output pipe.
-            string str1 = proc.StandardOutput.ReadToEnd();
+            proc.StandardOutput.ReadToEnd();
 
             proc.WaitForExit();
 
-            int exitCode = proc.ExitCode;
-
             // Exit code 0 is treated as failure and any non-zero code as a possible success, which
             // then also requires the CHM file to exist.
-            if (exitCode == 0)
+            if (proc.ExitCode == 0)
             {
                 return false;
             }
@@ -327,23 +323,23 @@ namespace PelneRel.XComment.Document
 
                 if (shell != null)
                 {
-                    object str = shell.GetValue(null);
+                    object iconValue = shell.GetValue(null);
 
-                    if (str != null)
+                    if (iconValue != null)
                     {
-                        string str2 = (string)str;
+                        string iconPath = (string)iconValue;
 
-                        if (str2.Length > 0)
+                        if (iconPath.Length > 0)
                         {
                             
                             // The DefaultIcon value is "path,index", so only the part before the
                             // first comma is kept as the file path.
-                            str2 = str2.Split(',')[0];
+                            iconPath = iconPath.Split(',')[0];
 
-                            str2 = Path.GetDirectoryName(str2);
+                            iconPath = Path.GetDirectoryName(iconPath);
 
                           
-                            path = Path.Combine(str2, "hhc.exe");
+                            path = Path.Combine(iconPath, "hhc.exe");
                         }
                     }
                 }

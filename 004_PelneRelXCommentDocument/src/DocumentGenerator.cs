@@ -383,35 +383,35 @@ namespace PelneRel.XComment.Document
             // Markup has the form $NAME$CONTENT$, using three dollar signs. For example, "$X$Foo$"
             // becomes a link to the page for X with the text "Foo". Any three dollar signs in the
             // page are treated this way.
-            int index1 = -1, index3, index2;
+            int firstDollar = -1, secondDollar, thirdDollar;
             string source = val;
             string name = null, content = null;
             string src = null, reference = null;
 
             while (true)
             {
-                index1 = source.IndexOf('$');
-                if (index1 < 0)
+                firstDollar = source.IndexOf('$');
+                if (firstDollar < 0)
                 {
                     break;
                 }
 
-                index3 = source.IndexOf('$', index1 + 1);
-                if (index3 < 0)
+                secondDollar = source.IndexOf('$', firstDollar + 1);
+                if (secondDollar < 0)
                 {
                     break;
                 }
 
-                index2 = source.IndexOf('$', index3 + 1);
-                if (index2 < 0)
+                thirdDollar = source.IndexOf('$', secondDollar + 1);
+                if (thirdDollar < 0)
                 {
                     break;
                 }
 
                 // result: $<TYPE>$<NAME>$CONTENT$
-                name = HttpUtility.HtmlDecode(source.Substring(index1 + 1, index3 - index1 - 1));
-                content = HttpUtility.HtmlDecode(source.Substring(index3 + 1, index2 - index3 - 1));
-                src = source.Substring(index1, index2 - index1 + 1);
+                name = HttpUtility.HtmlDecode(source.Substring(firstDollar + 1, secondDollar - firstDollar - 1));
+                content = HttpUtility.HtmlDecode(source.Substring(secondDollar + 1, thirdDollar - secondDollar - 1));
+                src = source.Substring(firstDollar, thirdDollar - firstDollar + 1);
 
                 // if type is fucntion and function is overloaded then append appropiate overload info
                 if (name.StartsWith(EnumerationConverter.GetPrefixName(ObjectType.Function))

@@ -218,7 +218,7 @@ namespace PelneRel.XComment.Document
 
                 foreach (KeyValuePair<HTMLTags, string[]> tag in tags)
                 {
-                    if (cutted.StartsWith(tag.Value[0], StringComparison.CurrentCultureIgnoreCase))
+                    if (cutted.StartsWith(tag.Value[StartTag], StringComparison.CurrentCultureIgnoreCase))
                     {
                         cTag = tag.Key;
                         break;
@@ -235,7 +235,7 @@ namespace PelneRel.XComment.Document
                 {
                     // The end tag is searched from just after the start, with culture-sensitive,
                     // case-sensitive matching, while the start tag was matched ignoring case.
-                    index = val.IndexOf(tags[cTag][1], st + 1);
+                    index = val.IndexOf(tags[cTag][EndTag], st + 1);
                     // A start tag with no end tag stays unchanged. A line break has no separate
                     // end, so it is treated as self-closing.
                     if (index >= st || cTag == HTMLTags.NewLine)
@@ -250,25 +250,25 @@ namespace PelneRel.XComment.Document
                         // cut the start tags
                         cutted = string.Empty;
 
-                        if (!val.StartsWith(tags[cTag][0]))
+                        if (!val.StartsWith(tags[cTag][StartTag]))
                         {
                             cutted = val.Substring(0, st);
                         }
 
-                        cutted += tags[cTag][2];
+                        cutted += tags[cTag][StartHTMLTag];
                         // Empty inner text, such as "[!b][/b!]", yields just "<b></b>".
-                        if (st + tags[cTag][0].Length < index)
+                        if (st + tags[cTag][StartTag].Length < index)
                         {
                             cutted +=
                                 val.Substring(
-                                    st + tags[cTag][0].Length, index - (st + tags[cTag][0].Length));
+                                    st + tags[cTag][StartTag].Length, index - (st + tags[cTag][StartTag].Length));
                         }
 
                         // Worked example: "x[!b]y[/b!]z" becomes "x" + "<b>" + "y" + "</b>" + "z".
-                        cutted += tags[cTag][3];
-                        if (index + tags[cTag][1].Length != val.Length)
+                        cutted += tags[cTag][EndHTMLTag];
+                        if (index + tags[cTag][EndTag].Length != val.Length)
                         {
-                            cutted += val.Substring(index + tags[cTag][1].Length);
+                            cutted += val.Substring(index + tags[cTag][EndTag].Length);
                         }
 
                         val = cutted;

@@ -215,8 +215,6 @@ namespace PelneRel.XslTransformer{
 	}
 
 	public void LoadFrom(string styleSheetFile){
-	    string content = "";
-
 	    // A missing file throws here, before the stored content or reader settings are changed.
 	    if(!File.Exists(styleSheetFile)){
 		throw new Exception(string.Format("File not exists: {0}" , styleSheetFile));
@@ -224,20 +222,16 @@ namespace PelneRel.XslTransformer{
 
 	    // The whole file is read as text, so the stylesheet is parsed from the string, with no
 	    // base URI, when Transform runs.
-	    content = File.ReadAllText(styleSheetFile);
-	    xslStyleSheetContent = content;
+	    xslStyleSheetContent = File.ReadAllText(styleSheetFile);
 	    Initialize(true , false);
 	}
 
 	public void LoadFrom(string styleSheetFile , XmlReaderSettings readSettings){
-	    string content = "";
-
 	    if(!File.Exists(styleSheetFile)){
 		throw new Exception(string.Format("File not exists: {0}" , styleSheetFile));
 	    }
 
-	    content = File.ReadAllText(styleSheetFile);
-	    xslStyleSheetContent = content;
+	    xslStyleSheetContent = File.ReadAllText(styleSheetFile);
 	    readerSettings = readSettings;
 	    Initialize(true , false);
 	}
