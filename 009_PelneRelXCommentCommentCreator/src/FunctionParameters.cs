@@ -31,15 +31,15 @@ namespace PelneRel.XComment.CommentCreator
         /// <summary>
         /// Backing delegate for the event below; SaveItem invokes it directly.
         /// </summary>
-        private FunctionSignatureChangeDelegate d;
+        private FunctionSignatureChangeDelegate onFunctionSignatureChange;
         public event FunctionSignatureChangeDelegate OnFunctionSignatureChange
         {
             // Synchronized locks on the instance, so concurrent subscribe and unsubscribe calls
             // cannot lose a handler.
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { d += value; }
+            add { onFunctionSignatureChange += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { d -= value; }
+            remove { onFunctionSignatureChange -= value; }
         }
         #endregion
         #region Object Variables
@@ -358,7 +358,7 @@ namespace PelneRel.XComment.CommentCreator
             }
             // Listeners are notified only after the item has been updated and the save has not
             // returned early.
-            if(d != null) d(item);
+            if(onFunctionSignatureChange != null) onFunctionSignatureChange(item);
         }
         
         /// <summary>

@@ -799,7 +799,7 @@ namespace PelneRel.XComment.CommentCreator
 								return;
 						}
 						view = new ItemViewer(OpenMode.View, obj);
-						view.OnFunctiontionSignatureChange(onFuncSigChange);
+						view.OnFunctionSignatureChange(onFuncSigChange);
 						view.FormClosing += new FormClosingEventHandler(OnChildFormClose);
 						view.Icon = Icon;
 						if (autoSave)
@@ -925,7 +925,7 @@ namespace PelneRel.XComment.CommentCreator
 				{					
 						try
 						{
-								bool trantwice = false;
+								bool alreadyExists = false;
 								XmlDocument doc = new XmlDocument();
 								// A null resolver stops the document from loading external
 								// entities or DTDs while it is parsed.
@@ -940,7 +940,7 @@ namespace PelneRel.XComment.CommentCreator
 								{
 										// The out flag is overwritten on each pass and is not read
 										// afterwards.
-										PelneRel.XComment.Core.XInstanceManager.Instance.AddNewItem(item.OuterXml, out trantwice);
+										PelneRel.XComment.Core.XInstanceManager.Instance.AddNewItem(item.OuterXml, out alreadyExists);
 								}
 								// The user is only offered to make the loaded file the repository
 								// when none is set yet. Loading a second file never replaces the

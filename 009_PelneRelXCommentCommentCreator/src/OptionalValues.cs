@@ -316,7 +316,7 @@ namespace PelneRel.XComment.CommentCreator
         /// This adds a handler and never removes one, so calling it twice makes the handler run
         /// twice for each signature change.
         /// </summary>
-        public void OnFunctiontionSignatureChange(FunctionSignatureChangeDelegate function)
+        public void OnFunctionSignatureChange(FunctionSignatureChangeDelegate function)
         {
             this.Parameters.OnFunctionSignatureChange += function;
         }

@@ -84,9 +84,9 @@ namespace PelneRel.XComment.CommentCreator
                     return;
                 for (int i = 0; i < source.Count; i++)
                 {
-                    XSeeAlsoLink helpResource = source[i];
-                    this.grSeeAlsoLinks[1 + i, 0] = new SourceGrid.Cells.Cell(helpResource.Text, mTextEditor);
-                    this.grSeeAlsoLinks[1 + i, 1] = new SourceGrid.Cells.Cell(helpResource.Link, mLinkEditor);
+                    XSeeAlsoLink link = source[i];
+                    this.grSeeAlsoLinks[1 + i, 0] = new SourceGrid.Cells.Cell(link.Text, mTextEditor);
+                    this.grSeeAlsoLinks[1 + i, 1] = new SourceGrid.Cells.Cell(link.Link, mLinkEditor);
                     this.grSeeAlsoLinks[1 + i, 2] = this.GenerateDeleteButton();
                 }
             }

@@ -1361,8 +1361,8 @@ namespace PelneRel.XComment.CommentCreator
                 // The qualified name is the repository key. UpdateBaseClasses and
                 // UpdateOverridenFunctions look items up by it afterwards.
                 theInfo.QualifiedName = theObject.QualifiedName;
-                bool succeed;
-                XInstanceManager.Instance.AddNewItem(theInfo, out succeed);
+                bool alreadyExists;
+                XInstanceManager.Instance.AddNewItem(theInfo, out alreadyExists);
 
                 // add all child items too
                 foreach (TreeNode n in node.Nodes)

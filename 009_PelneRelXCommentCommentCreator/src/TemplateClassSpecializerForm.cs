@@ -382,7 +382,7 @@ namespace PelneRel.XComment.CommentCreator
         private Exception CloneRecursive(IXBasicInfo item, string oldQN, string newQN)
         {
             XBasicInfo itemClone;
-            bool shouldAlign;
+            bool alreadyExists;
             string childOldQN;
             string childNewQN;
             IXBasicInfo[] children;
@@ -401,10 +401,10 @@ namespace PelneRel.XComment.CommentCreator
                 itemClone.QualifiedName = newQN;
                 itemClone.CloneInfo(item);
 
-                shouldAlign = false;
+                alreadyExists = false;
                 // Each clone is registered with the repository before its own children are
                 // visited. As a result, a parent always exists before its children are added.
-                XInstanceManager.Instance.AddNewItem(itemClone, out shouldAlign);
+                XInstanceManager.Instance.AddNewItem(itemClone, out alreadyExists);
                 SetProgressBarValuesInvoker(pbSpecializeProcess, -1, DoNothing);
                 SetLabelTextInvoker(lblProgress, string.Format("{0} / {1}",
                     pbSpecializeProcess.Value, pbSpecializeProcess.Maximum));

@@ -371,11 +371,11 @@ namespace PelneRel.XComment.CommentCreator
 				xCommonValues.SaveItem();
 				xOptionalValues.SaveItem();
 				
-				bool result = false;
+				bool alreadyExists = false;
 				// The manager may return a different instance than the one passed in; the form
-				// keeps the returned one so later edits go to the stored item. The result flag is
-				// not checked.
-				item = XInstanceManager.Instance.AddNewItem(item, out result);
+				// keeps the returned one so later edits go to the stored item. The alreadyExists
+				// flag is not checked.
+				item = XInstanceManager.Instance.AddNewItem(item, out alreadyExists);
 				xCommonValues.Item = xOptionalValues.Item = item;
 				this.Text = item.Name + " { " + item.QualifiedName + " }";
 
@@ -480,9 +480,9 @@ namespace PelneRel.XComment.CommentCreator
 
 		#region IXInfoEditorInterface Members
 
-		public void OnFunctiontionSignatureChange(FunctionSignatureChangeDelegate function)
+		public void OnFunctionSignatureChange(FunctionSignatureChangeDelegate function)
 		{
-			xOptionalValues.OnFunctiontionSignatureChange(function);
+			xOptionalValues.OnFunctionSignatureChange(function);
 		}
 
 		public void SetNewQualifiedName(IXBasicInfo master)

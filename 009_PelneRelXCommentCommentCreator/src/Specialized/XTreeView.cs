@@ -387,18 +387,18 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             string styleSheet = xslStyleSheetFile;
             if (styleSheet == null)
             {
-                OpenFileDialog advertFileDialog = new OpenFileDialog();
-                advertFileDialog.CheckFileExists = true;
-                advertFileDialog.CheckPathExists = true;
-                advertFileDialog.Multiselect = false;
-                advertFileDialog.SupportMultiDottedExtensions = true;
-                advertFileDialog.ValidateNames = true;
+                OpenFileDialog styleSheetFileDialog = new OpenFileDialog();
+                styleSheetFileDialog.CheckFileExists = true;
+                styleSheetFileDialog.CheckPathExists = true;
+                styleSheetFileDialog.Multiselect = false;
+                styleSheetFileDialog.SupportMultiDottedExtensions = true;
+                styleSheetFileDialog.ValidateNames = true;
                 // Cancelling this dialog does not abort. It falls back to the built-in style sheet
                 // below.
-                advertFileDialog.Title = "Select custom XSL style sheet file or default file shall be used if click cancel...";
-                if (advertFileDialog.ShowDialog(this.Parent) == DialogResult.OK)
+                styleSheetFileDialog.Title = "Select custom XSL style sheet file or default file shall be used if click cancel...";
+                if (styleSheetFileDialog.ShowDialog(this.Parent) == DialogResult.OK)
                 {
-                    styleSheet = advertFileDialog.FileName;
+                    styleSheet = styleSheetFileDialog.FileName;
                     try
                     {
                         // From here styleSheet holds the text of the XSL, not a path. When a

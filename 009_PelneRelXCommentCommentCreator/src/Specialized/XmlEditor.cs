@@ -369,9 +369,9 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             {
                 string clipboardTxt = Clipboard.GetText();
 
-                int selectionST = this.SelectionStart;
-                int selectionLn = this.SelectionLength;
-                int selectionFinISH = selectionST + selectionLn;
+                int selectionStart = this.SelectionStart;
+                int selectionLength = this.SelectionLength;
+                int selectionEnd = selectionStart + selectionLength;
 
                 // Empty box: the caret is placed after the pasted text with nothing selected.
                 if (this.Text.Length == 0)
@@ -384,15 +384,15 @@ namespace PelneRel.XComment.CommentCreator.Specialized
                 else
                 {
                     string newS = "";
-                    if (selectionST != 0)
-                        newS += this.Text.Substring(0, selectionST);
+                    if (selectionStart != 0)
+                        newS += this.Text.Substring(0, selectionStart);
                     newS += clipboardTxt;
 
-                    if (selectionFinISH != this.Text.Length)
-                        newS += this.Text.Substring(selectionFinISH);
+                    if (selectionEnd != this.Text.Length)
+                        newS += this.Text.Substring(selectionEnd);
 
                     this.Text = newS;
-                    this.SelectionStart = selectionST;
+                    this.SelectionStart = selectionStart;
                     // The pasted text is left selected.
                     this.SelectionLength = clipboardTxt.Length;
                 }
