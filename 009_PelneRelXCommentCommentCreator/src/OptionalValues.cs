@@ -338,10 +338,10 @@ namespace PelneRel.XComment.CommentCreator
 
         public void CopyProperty(IXBasicInfo obj, CopyOptions option)
         {
-            // A zero option is treated like All, so a caller passing no flags copies every
-            // property. Each recursive call passes a single non-zero option and so lands in the
-            // switch below.
-            if (option == CopyOptions.All || option == 0)
+            // OptionalValues, which is zero, is treated like All, so copying the optional values
+            // copies every property. Each recursive call passes a single non-zero option and so
+            // lands in the switch below.
+            if (option == CopyOptions.All || option == CopyOptions.OptionalValues)
             {
                 this.CopyProperty(obj, CopyOptions.Exceptions);
                 this.CopyProperty(obj, CopyOptions.InputParameters);

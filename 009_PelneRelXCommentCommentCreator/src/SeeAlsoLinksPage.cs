@@ -248,11 +248,9 @@ namespace PelneRel.XComment.CommentCreator
         /// </summary>
         void DeleteSelectedRow(object sender, System.EventArgs e)
         {
-            int regionForDelete = 0;
             if (this.grSeeAlsoLinks.Selection.GetSelectionRegion().GetRowsIndex().Length <= 0)
                 return;
-            regionForDelete = this.grSeeAlsoLinks.Selection.GetSelectionRegion().GetRowsIndex()[0];
-            this.grSeeAlsoLinks.Rows.Remove(regionForDelete);
+            this.grSeeAlsoLinks.Rows.Remove(this.grSeeAlsoLinks.Selection.GetSelectionRegion().GetRowsIndex()[0]);
         }
 
         /// <summary>
@@ -325,10 +323,10 @@ namespace PelneRel.XComment.CommentCreator
             {
                 text += " ";
 
-                if (obj.Type == ObjectType.Class && (((XClass)(XBasicInfo)obj).Attributes & ClassAttributes.Template) == ClassAttributes.Template)
+                if (obj.Type == ObjectType.Class && (((XClass)obj).Attributes & ClassAttributes.Template) == ClassAttributes.Template)
                     text += "Template ";
 
-                if (obj.Type == ObjectType.Class && (((XClass)(XBasicInfo)obj).Attributes & ClassAttributes.Interface) == ClassAttributes.Interface)
+                if (obj.Type == ObjectType.Class && (((XClass)obj).Attributes & ClassAttributes.Interface) == ClassAttributes.Interface)
                     text += "Interface";
                 else
                     text += EnumerationConverter.GetObjectTypeName(obj.Type);
@@ -361,7 +359,7 @@ namespace PelneRel.XComment.CommentCreator
             string nameWithoutTag = obj.Parent.Name + "." + obj.Name;
             // A static function gives "Cls.Foo overloads"; any other gives "Cls.Foo function
             // overloads".
-            string text = string.Format(nameWithoutTag + "{0} overloads", (((XFunction)(XBasicInfo)obj).Attributes & FunctionAttributes.Static) == FunctionAttributes.Static ? "" : " function");
+            string text = string.Format(nameWithoutTag + "{0} overloads", (((XFunction)obj).Attributes & FunctionAttributes.Static) == FunctionAttributes.Static ? "" : " function");
             this.grSeeAlsoLinks[ind, 0] = new SourceGrid.Cells.Cell(text, mTextEditor);
             this.grSeeAlsoLinks[ind, 1] = new SourceGrid.Cells.Cell(target, mLinkEditor);
             this.grSeeAlsoLinks[ind, 2] = this.GenerateDeleteButton();

@@ -487,13 +487,11 @@ namespace PelneRel.XComment.CommentCreator
                     // Image indices 0 to 3 match the keys set on ilImages: namespace, class,
                     // function and data member.
                     treeNode = new TreeNode(codeNamespaceNode.Name, 0, 0);
-                    SortedDictionary<string, CodeNamespace> allNamespaces = codeNamespaceNode.Namespaces;
-                    foreach (KeyValuePair<string, CodeNamespace> ns in allNamespaces)
+                    foreach (KeyValuePair<string, CodeNamespace> ns in codeNamespaceNode.Namespaces)
                     {
                         this.AddNodeInvoker(ns.Value, treeNode);
                     }
-                    SortedDictionary<string, CodeClass> allClasses1 = codeNamespaceNode.Classes;
-                    foreach (KeyValuePair<string, CodeClass> nc in allClasses1)
+                    foreach (KeyValuePair<string, CodeClass> nc in codeNamespaceNode.Classes)
                     {
                         this.AddNodeInvoker(nc.Value, treeNode);
                     }
@@ -502,18 +500,15 @@ namespace PelneRel.XComment.CommentCreator
                     CodeClass theNode = node as CodeClass;
                     // Class nodes show the short name with the full name in brackets.
                     treeNode = new TreeNode(string.Format("{0} [{1}]", theNode.Name, theNode.FullName), 1, 1);
-                    SortedDictionary<string, CodeClass> allClasses2 = theNode.Classes;
-                    foreach (KeyValuePair<string, CodeClass> nc in allClasses2)
+                    foreach (KeyValuePair<string, CodeClass> nc in theNode.Classes)
                     {
                         this.AddNodeInvoker(nc.Value, treeNode);
                     }
-                    SortedDictionary<string, CodeFunction> allFunctions = theNode.Functions;
-                    foreach (KeyValuePair<string, CodeFunction> f in allFunctions)
+                    foreach (KeyValuePair<string, CodeFunction> f in theNode.Functions)
                     {
                         this.AddNodeInvoker(f.Value, treeNode);
                     }
-                    SortedDictionary<string, CodeDataMember> allMembers = theNode.DataMembers;
-                    foreach (KeyValuePair<string, CodeDataMember> dm in allMembers)
+                    foreach (KeyValuePair<string, CodeDataMember> dm in theNode.DataMembers)
                     {
                         this.AddNodeInvoker(dm.Value, treeNode);
                     }
@@ -997,8 +992,7 @@ namespace PelneRel.XComment.CommentCreator
                 if (solImporter.ParseState == ParseStates.Completed)
                 {
                     // add parsed projects under the solution item in the treeview.
-                    SortedDictionary<string, CodeNamespace> nodes = solImporter.ParsedProject.Namespaces;
-                    foreach (KeyValuePair<string, CodeNamespace> c in nodes)
+                    foreach (KeyValuePair<string, CodeNamespace> c in solImporter.ParsedProject.Namespaces)
                     {
                         this.AddNodeInvoker(c.Value, null);
                     }
@@ -1335,8 +1329,7 @@ namespace PelneRel.XComment.CommentCreator
                     }
 
                     // generate all parameters too
-                    List<CodeParameter> cps = theFunction.InputParameters;
-                    foreach (CodeParameter p in cps)
+                    foreach (CodeParameter p in theFunction.InputParameters)
                     {
                         parameter = (theInfo as XFunction).Parameters.AddNew();
                         parameter.DefaultValue = p.Default;

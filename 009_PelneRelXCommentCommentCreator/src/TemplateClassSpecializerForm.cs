@@ -338,10 +338,10 @@ namespace PelneRel.XComment.CommentCreator
             try
             {
                 XInstanceManager.Instance.SpecializeClass(item, templateParameters, newQualifiedName);
-                // A value of -1 advances the bar by one, and DoNothing leaves the maximum set in
+                // Increment advances the bar by one, and DoNothing leaves the maximum set in
                 // btnGenerate_Click unchanged. So each cloned item adds exactly one step toward
                 // the total from CountItem.
-                SetProgressBarValuesInvoker(pbSpecializeProcess, -1, DoNothing);
+                SetProgressBarValuesInvoker(pbSpecializeProcess, Increment, DoNothing);
                 SetLabelTextInvoker(lblProgress, string.Format("{0} / {1}",
                     pbSpecializeProcess.Value, pbSpecializeProcess.Maximum));
                 if (item != null)
@@ -357,8 +357,8 @@ namespace PelneRel.XComment.CommentCreator
                     // The children are copied into an array first so the loop runs over a fixed
                     // snapshot, independent of later changes to the dictionary while clones are
                     // added.
-                    children = new IXBasicInfo[((IXContainerNode)item).Children.Count];
-                    ((IXContainerNode)item).Children.Values.CopyTo(children, 0);
+                    children = new IXBasicInfo[item.Children.Count];
+                    item.Children.Values.CopyTo(children, 0);
                     topExc = null;
                     foreach (IXBasicInfo child in children)
                     {
@@ -405,7 +405,7 @@ namespace PelneRel.XComment.CommentCreator
                 // Each clone is registered with the repository before its own children are
                 // visited. As a result, a parent always exists before its children are added.
                 XInstanceManager.Instance.AddNewItem(itemClone, out alreadyExists);
-                SetProgressBarValuesInvoker(pbSpecializeProcess, -1, DoNothing);
+                SetProgressBarValuesInvoker(pbSpecializeProcess, Increment, DoNothing);
                 SetLabelTextInvoker(lblProgress, string.Format("{0} / {1}",
                     pbSpecializeProcess.Value, pbSpecializeProcess.Maximum));
 
@@ -546,11 +546,11 @@ namespace PelneRel.XComment.CommentCreator
                 // The maximum is applied before the value, so a new value is checked against the
                 // updated range. For example, with max 5 and value 0, five increments bring the
                 // bar to 5 / 5.
-                if (max == -1)
+                if (max == Increment)
                     p.Maximum++;
                 else if (max != DoNothing)
                     p.Maximum = max;
-                if (value == -1)
+                if (value == Increment)
                     p.Value++;
                 else if (value != DoNothing)
                     p.Value = value;

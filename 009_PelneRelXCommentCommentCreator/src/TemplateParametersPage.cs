@@ -198,11 +198,9 @@ namespace PelneRel.XComment.CommentCreator
         {
             // Only the first selected row is removed. Nothing is removed when there is no
             // selection.
-            int RowPos = 0;
             if (grTemplateParameters.Selection.GetSelectionRegion().GetRowsIndex().Length > 0)
             {
-                RowPos = grTemplateParameters.Selection.GetSelectionRegion().GetRowsIndex()[0];
-                grTemplateParameters.Rows.Remove(RowPos);     
+                grTemplateParameters.Rows.Remove(grTemplateParameters.Selection.GetSelectionRegion().GetRowsIndex()[0]);
             }
         }
 

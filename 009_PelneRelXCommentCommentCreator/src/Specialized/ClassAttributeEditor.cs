@@ -61,15 +61,14 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             }
             set
             {
-                ClassAttributes classAttr = value;
                 // Each flag is tested on its own bit, so any mix of bits is accepted. Setting a
                 // box fires CheckedChangedRules, so of the exclusive flags the last one set wins.
                 // For example, Abstract|Sealed reads back as Sealed, and Abstract|Interface reads
                 // back as Interface.
-                chbAbstract.Checked = ((int)classAttr & (uint)ClassAttributes.Abstract) == (uint)ClassAttributes.Abstract;
-                chbInterface.Checked = ((int)classAttr & (uint)ClassAttributes.Interface) == (uint)ClassAttributes.Interface;
-                chbSealed.Checked = ((int)classAttr & (uint)ClassAttributes.Sealed) == (uint)ClassAttributes.Sealed;
-                chbTemplate.Checked = ((int)classAttr & (uint)ClassAttributes.Template) == (uint)ClassAttributes.Template;
+                chbAbstract.Checked = (value & ClassAttributes.Abstract) == ClassAttributes.Abstract;
+                chbInterface.Checked = (value & ClassAttributes.Interface) == ClassAttributes.Interface;
+                chbSealed.Checked = (value & ClassAttributes.Sealed) == ClassAttributes.Sealed;
+                chbTemplate.Checked = (value & ClassAttributes.Template) == ClassAttributes.Template;
             }
         }
 

@@ -207,7 +207,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
 			{
 				// Template and Overloaded have no rules; Overloaded is not part of this value and
 				// is set only through IsFunctionOverloaded.
-				FunctionAttributes res = 0;
+				FunctionAttributes res = FunctionAttributes.Void;
 				
 				if(chbAbstract.Checked)
 				{
@@ -257,16 +257,14 @@ namespace PelneRel.XComment.CommentCreator.Specialized
 				// Each box is set in turn, so the rules run during the assignment. A value holding
 				// clashing flags loses some of them; the one set later clears the earlier, e.g.
 				// Abstract with Virtual ends as Virtual only.
-				FunctionAttributes val = value;
-
-				chbAbstract.Checked=(val & FunctionAttributes.Abstract)==FunctionAttributes.Abstract;
-				chbConstant.Checked=(val & FunctionAttributes.Constant)==FunctionAttributes.Constant;
-				chbConstructor.Checked=(val & FunctionAttributes.Constructor)==FunctionAttributes.Constructor;
-				chbDestructor.Checked=(val & FunctionAttributes.Destructor)==FunctionAttributes.Destructor;
-				chbOperator.Checked=(val & FunctionAttributes.Operator)==FunctionAttributes.Operator;
-				chbStatic.Checked=(val & FunctionAttributes.Static)==FunctionAttributes.Static;
-				chbTemplate.Checked=(val & FunctionAttributes.Template)==FunctionAttributes.Template;
-				chbVirtual.Checked=(val & FunctionAttributes.Virtual)==FunctionAttributes.Virtual;
+				chbAbstract.Checked=(value & FunctionAttributes.Abstract)==FunctionAttributes.Abstract;
+				chbConstant.Checked=(value & FunctionAttributes.Constant)==FunctionAttributes.Constant;
+				chbConstructor.Checked=(value & FunctionAttributes.Constructor)==FunctionAttributes.Constructor;
+				chbDestructor.Checked=(value & FunctionAttributes.Destructor)==FunctionAttributes.Destructor;
+				chbOperator.Checked=(value & FunctionAttributes.Operator)==FunctionAttributes.Operator;
+				chbStatic.Checked=(value & FunctionAttributes.Static)==FunctionAttributes.Static;
+				chbTemplate.Checked=(value & FunctionAttributes.Template)==FunctionAttributes.Template;
+				chbVirtual.Checked=(value & FunctionAttributes.Virtual)==FunctionAttributes.Virtual;
 			}
 		}		
 

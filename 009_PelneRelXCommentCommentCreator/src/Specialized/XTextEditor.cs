@@ -472,7 +472,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
                 // is used up.
                 while ( currentSource != null )
                 {
-                    if ( ( Object ) currentSource == ( Object ) words )
+                    if ( currentSource == words )
                     {
                         result += words[ wordSequenceSourceIndex++ ].Value;
                         if ( whitespaceSequenceSourceIndex == whitespaces.Count )
@@ -484,7 +484,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
                             currentSource = whitespaces;
                         }
                     }
-                    else if ( ( Object ) currentSource == ( Object ) whitespaces )
+                    else if ( currentSource == whitespaces )
                     {
                         result += whitespaces[ whitespaceSequenceSourceIndex++ ].Value;
                         if ( wordSequenceSourceIndex == words.Count )

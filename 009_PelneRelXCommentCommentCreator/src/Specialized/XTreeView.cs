@@ -176,7 +176,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             //Copying properties
             item = new XToolStripMenuItem<XTreeViewOperationCodes>("Copy To", Images.Copy, XTreeViewOperationCodes.CopyProperty);
             this.forNamespace.Items.Add(item);
-            this.InitializeCopyOptionsMenu(item as ToolStripMenuItem);
+            this.InitializeCopyOptionsMenu(item);
 
             ToolStripSeparator sep;
             sep = new ToolStripSeparator();
@@ -188,7 +188,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             this.forNamespace.Items.Add(item);
             //Adding Class
             item = new XToolStripMenuItem<XTreeViewOperationCodes>("Add New Class", Images.PublicClass, this.OnMenuItemDown, XTreeViewOperationCodes.NewClass);
-            (item as ToolStripMenuItem).ImageTransparentColor = Color.Magenta;
+            item.ImageTransparentColor = Color.Magenta;
             this.forNamespace.Items.Add(item);
             //Removing Selected
             item = new XToolStripMenuItem<XTreeViewOperationCodes>("Remove Selected", Images.Delete, this.OnMenuItemDown, XTreeViewOperationCodes.RemoveSelected);
@@ -219,21 +219,21 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             //Copying properties
             item = new XToolStripMenuItem<XTreeViewOperationCodes>("Copy To", Images.Copy, XTreeViewOperationCodes.CopyProperty);
             this.forClass.Items.Add(item);
-            this.InitializeCopyOptionsMenu(item as ToolStripMenuItem);
+            this.InitializeCopyOptionsMenu(item);
 
             sep = new ToolStripSeparator();
             this.forClass.Items.Add(sep);
             //Adding Nested Class
             item = new XToolStripMenuItem<XTreeViewOperationCodes>("Add Nested Class", Images.PublicClass, this.OnMenuItemDown, XTreeViewOperationCodes.NewClass);
-            (item as ToolStripMenuItem).ImageTransparentColor = Color.Magenta;
+            item.ImageTransparentColor = Color.Magenta;
             this.forClass.Items.Add(item);
             //Adding Func
             item = new XToolStripMenuItem<XTreeViewOperationCodes>("Add New Function", Images.PublicFunction, this.OnMenuItemDown, XTreeViewOperationCodes.NewFunction);
-            (item as ToolStripMenuItem).ImageTransparentColor = Color.Magenta;
+            item.ImageTransparentColor = Color.Magenta;
             this.forClass.Items.Add(item);
             //Adding Data Member
             item = new XToolStripMenuItem<XTreeViewOperationCodes>("Add New Data Member", Images.PublicDataMember, this.OnMenuItemDown, XTreeViewOperationCodes.NewDataMember);
-            (item as ToolStripMenuItem).ImageTransparentColor = Color.Magenta;
+            item.ImageTransparentColor = Color.Magenta;
             this.forClass.Items.Add(item);
             //Removing Remove Selected
             item = new XToolStripMenuItem<XTreeViewOperationCodes>("Remove Selected", Images.Delete, this.OnMenuItemDown, XTreeViewOperationCodes.RemoveSelected);
@@ -259,12 +259,12 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             this.forFunction.Items.Add(item);
             //Add as overridden function
             item = new XToolStripMenuItem<XTreeViewOperationCodes>("Set Function as Overriden Function", Images.ProtectedFunction, this.OnMenuItemDown, XTreeViewOperationCodes.SetFunctionAsOverridenFunction);
-            (item as ToolStripMenuItem).ImageTransparentColor = Color.Magenta;
+            item.ImageTransparentColor = Color.Magenta;
             this.forFunction.Items.Add(item);
             //Copying properties
             item = new XToolStripMenuItem<XTreeViewOperationCodes>("Copy To", Images.Copy, XTreeViewOperationCodes.CopyProperty);
             this.forFunction.Items.Add(item);
-            this.InitializeCopyOptionsMenu(item as ToolStripMenuItem);
+            this.InitializeCopyOptionsMenu(item);
 
             sep = new ToolStripSeparator();
             this.forFunction.Items.Add(sep);
@@ -289,7 +289,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             //Copying properties
             item = new XToolStripMenuItem<XTreeViewOperationCodes>("Copy To", Images.Copy, XTreeViewOperationCodes.CopyProperty);
             this.forDataMember.Items.Add(item);
-            this.InitializeCopyOptionsMenu(item as ToolStripMenuItem);
+            this.InitializeCopyOptionsMenu(item);
 
             sep = new ToolStripSeparator();
             this.forDataMember.Items.Add(sep);
@@ -808,8 +808,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
             // are left unchanged.
             if (this.objectList.ContainsKey(func.QualifiedName))
             {
-                String name = func.FunctionWholeName;
-                this.objectList[func.QualifiedName].Text = name;
+                this.objectList[func.QualifiedName].Text = func.FunctionWholeName;
             }
         }
         #endregion 
@@ -839,7 +838,7 @@ namespace PelneRel.XComment.CommentCreator.Specialized
                     remnode.Remove();
                     this.objectList.Remove(item.QualifiedName);
                 }
-                catch (Exception exc) { String s = exc.Message; }
+                catch (Exception) { }
             }
         }
             
