@@ -252,6 +252,17 @@ namespace PelneRel.XComment.CommentCreator
                 c.Enabled = enabled;
         }
 
+        /// <summary>
+        /// Gives the path select buttons back when a run ends; the XSL one only for a custom sheet.
+        /// </summary>
+        private void EnableSelectButtons()
+        {
+            EnableUIObjectInvoker(this.btnSelectHHCFile, true);
+            EnableUIObjectInvoker(this.btnSelectOutputCHMFile, true);
+            EnableUIObjectInvoker(this.btnSelectTargetFolder, true);
+            EnableUIObjectInvoker(this.btnSelectXslStyleSheetFile, !this.rdbDefaultXSLSheetResource.Checked);
+        }
+
         #endregion
 
         #region OnDocumentGenerateStateChange
@@ -276,10 +287,7 @@ namespace PelneRel.XComment.CommentCreator
                             MessageBoxButtons.OK,
                             MessageBoxIcon.None);
                     EnableUIObjectInvoker(this.btnGenerate, true);
-                    EnableUIObjectInvoker(this.btnSelectHHCFile, true);
-                    EnableUIObjectInvoker(this.btnSelectOutputCHMFile, true);
-                    EnableUIObjectInvoker(this.btnSelectTargetFolder, true);
-                    EnableUIObjectInvoker(this.btnSelectXslStyleSheetFile, !this.rdbDefaultXSLSheetResource.Checked);
+                    EnableSelectButtons();
                     SetCloseButtonText("&Close");
                     // Clearing the generator lets the close button close the form again and lets
                     // the select buttons open their dialogs again. Those handlers return early
@@ -299,10 +307,7 @@ namespace PelneRel.XComment.CommentCreator
                         MessageLogger(stateMessage);
 
                     EnableUIObjectInvoker(this.btnGenerate, true);
-                    EnableUIObjectInvoker(this.btnSelectHHCFile, true);
-                    EnableUIObjectInvoker(this.btnSelectOutputCHMFile, true);
-                    EnableUIObjectInvoker(this.btnSelectTargetFolder, true);
-                    EnableUIObjectInvoker(this.btnSelectXslStyleSheetFile, !this.rdbDefaultXSLSheetResource.Checked);
+                    EnableSelectButtons();
                     SetCloseButtonText("&Close");
                     this.docGenerator = null;
                     break;
@@ -315,10 +320,7 @@ namespace PelneRel.XComment.CommentCreator
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Error);
                     EnableUIObjectInvoker(this.btnGenerate, true);
-                    EnableUIObjectInvoker(this.btnSelectHHCFile, true);
-                    EnableUIObjectInvoker(this.btnSelectOutputCHMFile, true);
-                    EnableUIObjectInvoker(this.btnSelectTargetFolder, true);
-                    EnableUIObjectInvoker(this.btnSelectXslStyleSheetFile, !this.rdbDefaultXSLSheetResource.Checked);
+                    EnableSelectButtons();
                     SetCloseButtonText("&Close");
                     this.docGenerator = null;
                     break;
