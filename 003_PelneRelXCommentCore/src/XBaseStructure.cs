@@ -46,7 +46,7 @@ namespace PelneRel.XComment.Core
             if (nd != null)
             {
                 // Only a CDATA section that is the first text-type child counts. If the element
-                // holds plain text instead, the cast gives null and the value is left unchanged.
+                // is empty or holds plain text instead, the cast gives null.
                 cd = nd.SelectSingleNode("text()") as XmlCDataSection;
             }
             if (nd == null)
@@ -63,8 +63,13 @@ namespace PelneRel.XComment.Core
                     nd.AppendChild(cd);
                 }
             }
-            // When the element exists but has no CDATA child and creation was requested, nothing
-            // is written, because creation only happens when the element itself is missing.
+            else if (cd == null && createIfNotExists)
+            {
+                // An existing element without a CDATA section has its content replaced by one.
+                nd.RemoveAll();
+                cd = item.ObjectRootDocument.CreateCDataSection(data);
+                nd.AppendChild(cd);
+            }
             if (cd != null)
             {
                 cd.Data = data;
@@ -92,8 +97,7 @@ namespace PelneRel.XComment.Core
             XmlNode nd = item.SelectSingleNode(ConvertTagName(tag));
             if (nd != null)
             {
-                // Same rule as the interface overload: only a leading CDATA child is recognized,
-                // and plain text is never replaced by this call.
+                // Same rule as the interface overload: only a leading CDATA child is recognized.
                 cd = nd.SelectSingleNode("text()") as XmlCDataSection;
             }
             if (nd == null)
@@ -106,10 +110,14 @@ namespace PelneRel.XComment.Core
                     nd.AppendChild(cd);
                 }
             }
+            else if (cd == null && createIfNotExists)
+            {
+                nd.RemoveAll();
+                cd = xdoc.CreateCDataSection(data);
+                nd.AppendChild(cd);
+            }
             if (cd != null)
             {
-                // An existing element without a CDATA section keeps its content, because cd stays
-                // null on that path.
                 cd.Data = data;
             }
         }

@@ -95,6 +95,17 @@ namespace PelneRel.XComment.Tests
         }
 
         [Fact]
+        public void TemplateParameterTypesSetOverPlainTextOrAnEmptyElementAreKept()
+        {
+            XTemplateParameter t = XFunction.Create().TemplateParameters.AddNew();
+            // as a repository file written by hand holds them
+            t.ObjectRoot.InnerXml = "<typename>T</typename><defaultTypeName />";
+            t.TypeName = "int";
+            t.DefaultTypeName = "long";
+            Assert.Equal(new[] { "int", "long" }, new[] { t.TypeName, t.DefaultTypeName });
+        }
+
+        [Fact]
         public void ExistingQualifiedNameIsRefusedAndTheRepositoryStillLoads()
         {
             AddTree();
