@@ -216,12 +216,12 @@ namespace PelneRel.XComment.CommentCreator
         }
 
         /// <summary>
-        /// The type argument is ignored. Since Clear also ignores non-function items, this always
-        /// resets the grid and makes it editable.
+        /// The type argument is ignored. Unlike Clear, this always resets the grid to its header
+        /// row and makes it editable.
         /// </summary>
         public override void New(ObjectType type)
         {
-            InitializeLinkTable(true);
+            InitializeLinkTable(true, null);
 
             isEditable = true;
             mLinkEditor.EditableMode = SourceGrid.EditableMode.DoubleClick;

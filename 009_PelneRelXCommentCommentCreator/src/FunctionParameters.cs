@@ -385,6 +385,7 @@ namespace PelneRel.XComment.CommentCreator
         /// </summary>
         public override void Edit()
         {
+            isEditable = true;
             mInputParamNameEditor.EditableMode = EditableMode.SingleClick;
             mInputParamTypeEditor.EditableMode = EditableMode.SingleClick;
             mInputParamDefaultValueEditor.EditableMode = EditableMode.SingleClick;

@@ -96,12 +96,13 @@ namespace PelneRel.XComment.CommentCreator
         }
 
         /// <summary>
-        /// Sets the control for creation, clears its contents and makes it editable.
+        /// Sets the control for creation, clears its contents and makes it editable. A class or
+        /// namespace has no syntax on this page, so the page is left as it is.
         /// </summary>
         /// <param name="type">XTargetPlaceType</param>
         public override void New(ObjectType type)
         {
-            if ((type != ObjectType.Class) ||
+            if ((type != ObjectType.Class) &&
                 (type != ObjectType.Namespace))
             {
                 Edit();

@@ -71,6 +71,7 @@ namespace PelneRel.XComment.Tests
             using (ItemViewer viewer = new ItemViewer(OpenMode.Edit, function))
             {
                 viewer.Show();
+                Assert.True(All(viewer).OfType<FunctionParametersPage>().Single().IsEditable);
                 Grid grid = GridOf<FunctionParametersPage>(viewer);
                 grid.ContextMenuStrip.Items[0].PerformClick();
                 grid.ContextMenuStrip.Items[0].PerformClick();
@@ -111,6 +112,27 @@ namespace PelneRel.XComment.Tests
             Assert.Equal("class#N::Error", function.Exceptions[0].Link);
             Assert.Equal("when full", function.Exceptions[1].Text);
             Assert.Equal("class#N::Full", function.Exceptions[1].Link);
+
+            // a page made new for a function that has exceptions starts, and saves, empty
+            using (ExceptionPage page = new ExceptionPage())
+            {
+                page.Item = function;
+                page.New(ObjectType.Function);
+                page.SaveItem();
+            }
+            Assert.Equal(0, function.Exceptions.Count);
+        }
+
+        [Fact]
+        public void SyntaxPageIsMadeEditableOnlyForItemsThatHaveASyntax()
+        {
+            using (SyntaxPage page = new SyntaxPage())
+            {
+                page.New(ObjectType.Class);
+                Assert.False(page.IsEditable);
+                page.New(ObjectType.Function);
+                Assert.True(page.IsEditable);
+            }
         }
 
         [Fact]
