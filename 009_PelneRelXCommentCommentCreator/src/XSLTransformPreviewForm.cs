@@ -270,14 +270,14 @@ namespace PelneRel.XComment.CommentCreator
                 }
                 catch ( Exception ex )
                 {
-                    // Writing the error page can fail too, for example when there is no temp
-                    // folder. The URI is still built, so the browser may show a missing-file page.
+                    // Writing the error page can fail too. The URI is still built (without a temp
+                    // folder, in the working folder), so the browser may show a missing-file page.
                     try                                                      
                     {                                                        
                         System.IO.File.WriteAllText(tempFolder + "PreviewFailed.html", string.Format( PelneRel.XComment.Document.HTMLResources.NoPreview, ex.Message));
                     }                                                        
                     catch { }
-                    uri = new Uri(tempFolder + "PreviewFailed.html", UriKind.Absolute);
+                    uri = new Uri(Path.GetFullPath(tempFolder + "PreviewFailed.html"), UriKind.Absolute);
                 }
                 // Navigation is enabled only for this programmatic load, so links in the preview
                 // cannot move the browser away.

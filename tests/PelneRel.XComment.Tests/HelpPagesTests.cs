@@ -245,6 +245,16 @@ namespace PelneRel.XComment.Tests
                 string temp = Field(form, "tempFolder");
                 Assert.Contains("<h1>C</h1>", File.ReadAllText(temp + c.Hash + ".html"));
                 Assert.True(File.Exists(Path.Combine(temp, "css", "default.css")));
+
+                // without a temp folder the failure page is shown from the working folder
+                FieldInfo folder = form.GetType().GetField("tempFolder", BindingFlags.NonPublic | BindingFlags.Instance);
+                folder.SetValue(form, "");
+                Find<TabControl>(form, "tcEditors").SelectedIndex = 0;
+                Find<TabControl>(form, "tcEditors").SelectedIndex = 2;
+                folder.SetValue(form, temp);
+                Assert.True(File.Exists("PreviewFailed.html"));
+                File.Delete("PreviewFailed.html");
+                File.Delete(c.Hash + ".html");
             }
         }
 
