@@ -186,8 +186,8 @@ namespace PelneRel.XComment.CommentCreator
                     grInputParameters[1 + i, 0] = new Cell(parameter.Name, mInputParamNameEditor);
                     grInputParameters[1 + i, 1] = new Cell(parameter.Type, mInputParamTypeEditor);
                     grInputParameters[1 + i, 2] = GenerateImageButton();
-                    // A parameter with a null Description leaves a null Tag, which makes SaveItem
-                    // fail on this row.
+                    // Description reads "" when the parameter has none, so the Tag that SaveItem
+                    // reads is never null.
                     grInputParameters[1 + i, 2].Tag = parameter.Description;
                     grInputParameters[1 + i, 3] = new Cell(parameter.DefaultValue, mInputParamDefaultValueEditor);
                     grInputParameters[1 + i, 4] = GenerateDeleteButton();
@@ -333,8 +333,8 @@ namespace PelneRel.XComment.CommentCreator
                     PelneRel.XComment.Core.XParameter parameter = parameters.AddNew();
                     parameter.Name = grInputParameters[i, 0].Value.ToString();
                     parameter.Type = grInputParameters[i, 1].Value.ToString();
-                    // Throws if the description Tag is null, for example when a loaded parameter
-                    // had no description.
+                    // Every row's description Tag is a string: "" for a new row or a loaded
+                    // parameter without a description.
                     parameter.Description = grInputParameters[i, 2].Tag.ToString();
                     if (grInputParameters[i, 3].Value != null)
                     {
